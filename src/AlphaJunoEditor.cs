@@ -98,11 +98,11 @@ namespace AlphaJuno
 
         private void AlphaJunoEditor_Load(object sender, EventArgs e)
         {
-            if (File.Exists(Application.StartupPath + "\\AppSettings.cfg"))
+            if (File.Exists(Path.Combine(Application.StartupPath, "AppSettings.cfg")))
             {                                           // Read settings file if one exists
                 try
                 {
-                    StreamReader stream = new StreamReader(Application.StartupPath + "\\AppSettings.cfg");
+                    StreamReader stream = new StreamReader(Path.Combine(Application.StartupPath, "AppSettings.cfg"));
                     string buf;
                     bool skip = false;
                     bool skip2 = false;
@@ -277,7 +277,7 @@ namespace AlphaJuno
         {
             try
             {
-                using (FileStream f = File.Create(Application.StartupPath + "\\AppSettings.cfg"))
+                using (FileStream f = File.Create(Path.Combine(Application.StartupPath, "AppSettings.cfg")))
                 {
                     string buf;
                     byte [] b;

@@ -64,6 +64,9 @@ namespace AlphaJuno
 			public UInt32 support;
 		}
 
+		delegate void MidiOutProc(Int32 handle, Int32 msg, Int32 instance, IntPtr param1, IntPtr param2);
+		delegate void MidiInProc(Int32 handle, Int32 msg, Int32 instance, IntPtr param1, IntPtr param2);
+
 		[DllImport("winmm.dll", SetLastError = true)]
 		static extern UInt32 midiInGetNumDevs();
 
@@ -171,7 +174,7 @@ namespace AlphaJuno
 
 		//----------------------------------------- "Get number of devices" functions
 
-		private static void MidiOutCallback(Int32 handle, Int32 msg, Int32 instance, Int32 param1, Int32 param2)
+		private static void MidiOutCallback(Int32 handle, Int32 msg, Int32 instance, IntPtr param1, IntPtr param2)
 		{
 			if (msg == MM_MOM_OPEN)
 				DoneOpen = true;
@@ -206,6 +209,18 @@ namespace AlphaJuno
 			{
 				rc = midiOutGetDevCaps(i, ref outdevcaps, Marshal.SizeOf(outdevcaps));
 				OutDevNames[i] = outdevcaps.name;
+			}
+		}
+
+		public static void GetMidiInDevsNames(String[] InDevNames)
+		{
+			UInt32 numDevs = midiInGetNumDevs();
+			MidiInCaps indevcaps = new MidiInCaps();
+			int rc;
+			for (int i = 0; i < numDevs; ++i)
+			{
+				rc = midiInGetDevCaps(i, ref indevcaps, Marshal.SizeOf(indevcaps));
+				InDevNames[i] = System.Text.Encoding.Default.GetString(indevcaps.name).Split('\0')[0];
 			}
 		}
 
@@ -257,7 +272,7 @@ namespace AlphaJuno
 
 		//----------------------------------------- MIDI In device callbacks
 
-		private static void AlphaMidiInCallback(Int32 handle, Int32 msg, Int32 instance, Int32 param1, Int32 param2)
+		private static void AlphaMidiInCallback(Int32 handle, Int32 msg, Int32 instance, IntPtr param1, IntPtr param2)
 		{
 			if (msg == MM_MIM_OPEN)
 				DoneOpen = true;
@@ -343,7 +358,7 @@ namespace AlphaJuno
 			}
 		}
 
-		private static void KeybdMidiInCallback(Int32 handle, Int32 msg, Int32 instance, Int32 param1, Int32 param2)
+		private static void KeybdMidiInCallback(Int32 handle, Int32 msg, Int32 instance, IntPtr param1, IntPtr param2)
 		{
 			if (msg == MM_MIM_OPEN)
 				DoneOpen = true;
@@ -352,9 +367,9 @@ namespace AlphaJuno
 			else if (msg == MM_MIM_DATA)
 			{
 				byte status, data1, data2;
-				status = (byte)(param1 & 0xFF);
-				data1  = (byte)((param1 & 0xFF00) >> 8);
-				data2  = (byte)((param1 & 0xFF0000) >> 16);
+				status = (byte)(param1.ToInt64() & 0xFF);
+				data1  = (byte)((param1.ToInt64() & 0xFF00) >> 8);
+				data2  = (byte)((param1.ToInt64() & 0xFF0000) >> 16);
 
 				if ((status & 0xF0) == 0xB0)  // Control Change message
 				{

@@ -15,6 +15,7 @@ namespace AlphaJuno
         {
     this.components = new System.ComponentModel.Container();
     this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.bankListBox_MouseDown);
+    this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.bankListBox_MouseUp);
     this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.bankListBox_MouseMove);
     this.DragDrop += new System.Windows.Forms.DragEventHandler(this.bankListBox_DragDrop);
     this.DragOver += new System.Windows.Forms.DragEventHandler(this.bankListBox_DragOver);

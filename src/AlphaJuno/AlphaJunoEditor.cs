@@ -1,7 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Commotion.IO;
-using midi;
 
 
 

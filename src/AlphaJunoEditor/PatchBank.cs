@@ -264,7 +264,7 @@ namespace AlphaJuno
             for (int i = 0; i < cnt / 4; i++)
             {
                 // each new 4-patch bank
-                sg = new SysexFourPatchData((byte)(startidx / 4 + i), this[startidx + i * 4], this[startidx + i * 4 + 1], this[startidx + i * 4 + 2], this[startidx + i * 4 + 3]);
+                sg = new SysexFourPatchData((byte)(startidx + i * 4), this[startidx + i * 4], this[startidx + i * 4 + 1], this[startidx + i * 4 + 2], this[startidx + i * 4 + 3]);
                 sg.WriteToBuf(buf, ref ctr);
             }
             return ctr;
