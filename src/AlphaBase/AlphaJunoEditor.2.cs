@@ -847,7 +847,7 @@ namespace AlphaJuno
 		{
 			if(!ToneAndPatchNameValidating(txtToneName.Text))
 			{
-				txtToneName.Undo();
+				txtToneName.Text = Tone.ToneName;
 				e.Cancel = true;
 			}
 		}
@@ -857,7 +857,7 @@ namespace AlphaJuno
 			// check for valid chars.  If not, cancel the change and force undo
 			if(!ToneAndPatchNameValidating(txtPatchName.Text))
 			{
-				txtPatchName.Undo();
+				txtPatchName.Text = Patch.PatchName;
 				e.Cancel = true;
 			}
 		}

@@ -155,7 +155,7 @@ namespace AlphaJuno
             base.OnPaint(e);
             using (Brush brush = new SolidBrush(mainColor))
                 foreach (CtrlEnvText txt in Boxes())
-                    e.Graphics.DrawString(txt.Name.Substring(3), Font, brush, txt.Left + 8, txt.Top - 14);
+                    e.Graphics.DrawString(txt.Name.Substring(3), Font, brush, txt.Left + 6, txt.Top - 14);
         }
 
         protected override void Dispose(bool disposing)
@@ -183,7 +183,7 @@ namespace AlphaJuno
             // 
             this.envPanel.Location = new System.Drawing.Point(4, 4);
             this.envPanel.Name = "envPanel";
-            this.envPanel.Size = new System.Drawing.Size(324, 112);
+            this.envPanel.Size = new System.Drawing.Size(274, 112);
             this.envPanel.TabIndex = 0;
             // 
             // txtT1
@@ -192,7 +192,7 @@ namespace AlphaJuno
             this.txtT1.Location = new System.Drawing.Point(4, 136);
             this.txtT1.MaxLength = 3;
             this.txtT1.Name = "txtT1";
-            this.txtT1.Size = new System.Drawing.Size(42, 20);
+            this.txtT1.Size = new System.Drawing.Size(34, 20);
             this.txtT1.TabIndex = 1;
             this.txtT1.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtT1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtEnv_KeyDown);
@@ -202,10 +202,10 @@ namespace AlphaJuno
             // txtL1
             // 
             this.txtL1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtL1.Location = new System.Drawing.Point(51, 136);
+            this.txtL1.Location = new System.Drawing.Point(44, 136);
             this.txtL1.MaxLength = 3;
             this.txtL1.Name = "txtL1";
-            this.txtL1.Size = new System.Drawing.Size(42, 20);
+            this.txtL1.Size = new System.Drawing.Size(34, 20);
             this.txtL1.TabIndex = 2;
             this.txtL1.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtL1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtEnv_KeyDown);
@@ -215,10 +215,10 @@ namespace AlphaJuno
             // txtT2
             // 
             this.txtT2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtT2.Location = new System.Drawing.Point(98, 136);
+            this.txtT2.Location = new System.Drawing.Point(84, 136);
             this.txtT2.MaxLength = 3;
             this.txtT2.Name = "txtT2";
-            this.txtT2.Size = new System.Drawing.Size(42, 20);
+            this.txtT2.Size = new System.Drawing.Size(34, 20);
             this.txtT2.TabIndex = 3;
             this.txtT2.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtT2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtEnv_KeyDown);
@@ -228,10 +228,10 @@ namespace AlphaJuno
             // txtL2
             // 
             this.txtL2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtL2.Location = new System.Drawing.Point(145, 136);
+            this.txtL2.Location = new System.Drawing.Point(124, 136);
             this.txtL2.MaxLength = 3;
             this.txtL2.Name = "txtL2";
-            this.txtL2.Size = new System.Drawing.Size(42, 20);
+            this.txtL2.Size = new System.Drawing.Size(34, 20);
             this.txtL2.TabIndex = 4;
             this.txtL2.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtL2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtEnv_KeyDown);
@@ -241,10 +241,10 @@ namespace AlphaJuno
             // txtT3
             // 
             this.txtT3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtT3.Location = new System.Drawing.Point(192, 136);
+            this.txtT3.Location = new System.Drawing.Point(164, 136);
             this.txtT3.MaxLength = 3;
             this.txtT3.Name = "txtT3";
-            this.txtT3.Size = new System.Drawing.Size(42, 20);
+            this.txtT3.Size = new System.Drawing.Size(34, 20);
             this.txtT3.TabIndex = 5;
             this.txtT3.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtT3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtEnv_KeyDown);
@@ -254,10 +254,10 @@ namespace AlphaJuno
             // txtL3
             // 
             this.txtL3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtL3.Location = new System.Drawing.Point(239, 136);
+            this.txtL3.Location = new System.Drawing.Point(204, 136);
             this.txtL3.MaxLength = 3;
             this.txtL3.Name = "txtL3";
-            this.txtL3.Size = new System.Drawing.Size(42, 20);
+            this.txtL3.Size = new System.Drawing.Size(34, 20);
             this.txtL3.TabIndex = 6;
             this.txtL3.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtL3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtEnv_KeyDown);
@@ -267,10 +267,10 @@ namespace AlphaJuno
             // txtT4
             // 
             this.txtT4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtT4.Location = new System.Drawing.Point(286, 136);
+            this.txtT4.Location = new System.Drawing.Point(244, 136);
             this.txtT4.MaxLength = 3;
             this.txtT4.Name = "txtT4";
-            this.txtT4.Size = new System.Drawing.Size(42, 20);
+            this.txtT4.Size = new System.Drawing.Size(34, 20);
             this.txtT4.TabIndex = 7;
             this.txtT4.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtT4.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtEnv_KeyDown);
