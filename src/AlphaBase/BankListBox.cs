@@ -101,10 +101,16 @@ namespace AlphaJuno
                     TopIndex += 2;
                     e.Effect = DragDropEffects.Scroll;
                 }
-                else if ((e.KeyState & 40) == 8) e.Effect = DragDropEffects.Move;
-                else if ((e.KeyState & 40) == 32) e.Effect = DragDropEffects.Link;
+                else if ((KeyState(e) & 40) == 8) e.Effect = DragDropEffects.Move;
+                else if ((KeyState(e) & 40) == 32) e.Effect = DragDropEffects.Link;
                 else e.Effect = DragDropEffects.Copy;
             }
+        }
+
+        // Ctrl (8) and Alt (32) of the drag's key state; Mono leaves them out of e.KeyState, so they are read from ModifierKeys too
+        private static int KeyState(DragEventArgs e)
+        {
+            return e.KeyState | (((ModifierKeys & Keys.Control) != 0) ? 8 : 0) | (((ModifierKeys & Keys.Alt) != 0) ? 32 : 0);
         }
 
         private void bankListBox_DragDrop(object sender, DragEventArgs e)
@@ -141,6 +147,8 @@ namespace AlphaJuno
                         DestBankData.Insert(idxToDrop, NewToneData);
                         DestBankData.RemoveAt(DestBankData.Count - 1);
                     }
+                    DestBankData.ResetBindings();       // Mono's ListBox shows a replaced item only after a reset
+                    if (OriBankData != null) OriBankData.ResetBindings();
                     ClearSelected();
                     SelectedIndex = idxToDrop;
                 }
@@ -169,6 +177,8 @@ namespace AlphaJuno
                         DestBankData.Insert(idxToDrop, NewToneData);
                         DestBankData.RemoveAt(DestBankData.Count - 1);
                     }
+                    DestBankData.ResetBindings();       // Mono's ListBox shows a replaced item only after a reset
+                    if (OriBankData != null) OriBankData.ResetBindings();
                     ClearSelected();
                     SelectedIndex = idxToDrop;
                 }
