@@ -526,6 +526,10 @@ namespace AlphaJuno
             Param.DisplayMember = "ParamName";                      // Display this
             Param.ValueMember = "ParamNum";                         // Retrieve this
 
+            // Mono's DataGridView throws when a bound list grows under its new-row line: there the grid lists and edits only
+            if (Type.GetType("Mono.Runtime") != null)
+                dataCCs.AllowUserToAddRows = false;
+
             // Fill in the cc list with those from config file
             this.cCControlsStructBindingSource.DataSource = Sysex.CCControls;
 
@@ -591,7 +595,7 @@ namespace AlphaJuno
                 ToneParamNums num;
                 int i;
 
-                num = (ToneParamNums)Enum.Parse(typeof(ToneParamNums), (string)e.FormattedValue);
+                num = (ToneParamNums)Enum.Parse(typeof(ToneParamNums), e.FormattedValue.ToString());
                 for (i = 0; i < this.cCControlsStructBindingSource.Count; i++)
                 {
                     if (i == e.RowIndex) continue;

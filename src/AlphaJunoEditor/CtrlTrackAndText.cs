@@ -139,10 +139,10 @@ namespace AlphaJuno
             Value = Rand.Next(min, max + 1);
         }
 
-        // Show the value in the box: a '#' of the mask stands for the sign
+        // Show the value in the box: a '#' of the mask holds the sign
         private void ShowValue()
         {
-            textBox.Text = trackBar.Value.ToString(textBox.Mask.Replace('#', ' ') + ";" + textBox.Mask.Replace('#', '-'));
+            textBox.Text = trackBar.Value.ToString(textBox.Mask.Replace('#', '+') + ";" + textBox.Mask.Replace('#', '-'));
         }
 
         private void trackBar_Scroll(object sender, EventArgs e)

@@ -80,8 +80,7 @@ namespace AlphaJuno
             // DialogCCAssign
             // 
             this.AcceptButton = this.btnOK;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.Silver;
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(95, 70);
@@ -90,6 +89,7 @@ namespace AlphaJuno
             this.Controls.Add(this.cmbCC);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
+            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "DialogCCAssign";
             this.ShowInTaskbar = false;
