@@ -13,7 +13,7 @@ build:
 test: build
 	dotnet build tests/AlphaBase.Tests/AlphaBase.Tests.csproj -c Release
 	cp $(OUT)/libwinmm.so $(TESTOUT)/
-	xvfb-run -a mono $(XUNIT) $(TESTOUT)/AlphaBase.Tests.dll -parallel none -noshadow
+	xvfb-run -a mono $(XUNIT) $(TESTOUT)/AlphaBase.Tests.dll -parallel none -noappdomain
 
 run: build
 	cd $(OUT) && mono AlphaBase.exe

@@ -48,6 +48,13 @@ namespace AlphaJuno.Tests
         {
             Sysex.CCControls.Clear();
             AlphaJunoEditor ed = new AlphaJunoEditor();
+            ed.Disposed += (s, e) =>
+            {
+                // as closing the program does: a device left started keeps Mono from exiting
+                Sysex.MidiDisconnect();
+                Sysex.CloseAlphaMidiIn();
+                Sysex.CloseKeybdMidiIn();
+            };
             ed.Show();
             Pump(100);
             TakeOut();
