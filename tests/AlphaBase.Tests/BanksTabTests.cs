@@ -57,31 +57,16 @@ namespace AlphaJuno.Tests
                 {
                     Ui.Get<ComboBox>(ed, "cmbAlphaInDevs").SelectedIndex = 1;
                     Ui.Get<RadioButton>(ed, "radToneBank2").Checked = true;
-                    bool fed = false;
-                    Func<DialogSysexReceive, DialogResult?> unitSends = dlg =>
-                    {
-                        if (!fed)
-                            Ui.FromSynth(FormatTests.ToneBankBytes("Unit"));
-                        fed = true;
-                        return Ui.Get<Button>(dlg, "btnLoad").Enabled ? DialogResult.OK : (DialogResult?)null;
-                    };
-                    Ui.Answer(() => Ui.Call(ed, "btnReceiveToneBank_Click", null, EventArgs.Empty), unitSends);
+                    Ui.Answer(() => Ui.Call(ed, "btnReceiveToneBank_Click", null, EventArgs.Empty), Ui.UnitSends(FormatTests.ToneBankBytes("Unit")));
                     Assert.Equal("Unit64    ", Ui.Get<AlphaToneBank[]>(ed, "ToneBank")[1][63].Name);
                     Assert.Equal("From Unit", Ui.Get<TextBox>(ed, "txtToneBank2").Text);
 
                     byte[] patches = new byte[Sysex.PatchBankSize];
                     new AlphaPatchBank().WritePatchBankToBuf(patches);
-                    fed = false;
                     Ui.Get<TextBox>(ed, "txtToneBank2").Text = "";
-                    unitSends = dlg =>
-                    {
-                        if (!fed)
-                            Ui.FromSynth(patches);
-                        fed = true;
-                        return Ui.Get<Button>(dlg, "btnLoad").Enabled ? DialogResult.OK : (DialogResult?)null;
-                    };
-                    Ui.Answer(() => Ui.Call(ed, "btnReceiveToneBank_Click", null, EventArgs.Empty), unitSends);
+                    Ui.Answer(() => Ui.Call(ed, "btnReceiveToneBank_Click", null, EventArgs.Empty), Ui.UnitSends(patches));
                     Assert.Equal("", Ui.Get<TextBox>(ed, "txtToneBank2").Text);
+                    Assert.Equal("Unit64    ", Ui.Get<AlphaToneBank[]>(ed, "ToneBank")[1][63].Name);
                 }
             });
         }

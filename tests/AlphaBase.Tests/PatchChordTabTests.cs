@@ -127,14 +127,7 @@ namespace AlphaJuno.Tests
                     unit[15] = new ChordData(15, new int[] { 0, 3, 7, 255, 255, 255 });
                     byte[] buf = new byte[Sysex.ChordBankSize];
                     unit.WriteChordBankToBuf(buf);
-                    bool fed = false;
-                    Ui.Answer(() => Ui.Call(ed, "btnReceiveChordBank_Click", null, EventArgs.Empty), (DialogSysexReceive dlg) =>
-                    {
-                        if (!fed)
-                            Ui.FromSynth(buf);
-                        fed = true;
-                        return Ui.Get<Button>(dlg, "btnLoad").Enabled ? DialogResult.OK : (DialogResult?)null;
-                    });
+                    Ui.Answer(() => Ui.Call(ed, "btnReceiveChordBank_Click", null, EventArgs.Empty), Ui.UnitSends(buf));
                     Assert.Equal("16: C4 D#4 G4 ", Ui.Get<ListBox>(ed, "listChordBank").Items[15].ToString());
                     Assert.Equal("From Unit", Ui.Get<TextBox>(ed, "txtChordBank").Text);
                 }

@@ -150,6 +150,19 @@ namespace AlphaJuno.Tests
             }
         }
 
+        // The unit sends dump once the receive dialog is up; Load is clicked as soon as it is enabled
+        public static Func<DialogSysexReceive, DialogResult?> UnitSends(byte[] dump)
+        {
+            bool fed = false;
+            return dlg =>
+            {
+                if (!fed)
+                    FromSynth(dump);
+                fed = true;
+                return Get<Button>(dlg, "btnLoad").Enabled ? DialogResult.OK : (DialogResult?)null;
+            };
+        }
+
         public static T Get<T>(object o, string name)
         {
             for (Type t = o.GetType(); t != null; t = t.BaseType)
