@@ -50,23 +50,24 @@ namespace AlphaJuno
         PatchNum = 0,
         KeyRangeLow = 1,
         KeyRangeHigh = 2,
-        PortamentoTime = 3,
+        ModSense = 5,
         KeyShift = 6,
         Detune = 8,
         MidiFunc = 9,
         ChordMem = 11,
         KeyAssignMode = 12,
 
-        PortamentoMode = 1,
-        AssignTime = 2,
+        ChorusDepth = 1,
+        ChorusRate = 2,
+        PortamentoMode = 3,
         ChorusOn = 4,
-        ChorusDepth = 5,
-        BenderRange = 6,
-        ChorusRate = 7,
-        ModLfoRate = 8,
-        ChorusMode = 9,
+        PortamentoTime = 6,
+        AssignTime = 7,
+        BenderRange = 8,
+        ModLfoRate = 9,
         ModLfoEdge = 10,
-        ModLfoDelayTime = 11
+        ModLfoDelayTime = 11,
+        ChorusMode = 12
     }
 
     public enum ToneOrPatchCtrl

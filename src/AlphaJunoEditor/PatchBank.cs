@@ -45,11 +45,11 @@ namespace AlphaJuno
                     UnpackedPatchData[i] = (byte)(PackedPatchData[i * 2] + PackedPatchData[i * 2 + 1] * 16);
 
                 Patch.PatchData[(int)PatchParamNums.PatchNum] = UnpackedPatchData[0];
-                Patch.PatchData[(int)PatchParamNums.ChorusDepth] = (byte)(UnpackedPatchData[1] - 4);
-                Patch.PatchData[(int)PatchParamNums.ChorusRate] = (byte)(UnpackedPatchData[2] - 4);
+                Patch.PatchData[(int)PatchParamNums.ChorusDepth] = UnpackedPatchData[1];
+                Patch.PatchData[(int)PatchParamNums.ChorusRate] = UnpackedPatchData[2];
                 Patch.PatchData[(int)PatchParamNums.PortamentoMode] = UnpackedPatchData[3];
 
-                Patch.PatchData[(int)PatchParamNums.KeyAssignMode] = UnpackedPatchData[4];
+                Patch.PatchData[(int)PatchParamNums.ModSense] = UnpackedPatchData[4];
                 Patch.PatchData[(int)PatchParamNums.PortamentoTime] = UnpackedPatchData[5];
                 Patch.PatchData[(int)PatchParamNums.AssignTime] = UnpackedPatchData[6];
                 Patch.PatchData[(int)PatchParamNums.BenderRange] = UnpackedPatchData[7];
@@ -72,11 +72,11 @@ namespace AlphaJuno
             byte[] UnpackedPatchData = new byte[32];
 
             UnpackedPatchData[0] = Patch.PatchData[(int)PatchParamNums.PatchNum];
-            UnpackedPatchData[1] = (byte)(Patch.PatchData[(int)PatchParamNums.ChorusDepth] + 4);
-            UnpackedPatchData[2] = (byte)(Patch.PatchData[(int)PatchParamNums.ChorusRate] + 4);
+            UnpackedPatchData[1] = Patch.PatchData[(int)PatchParamNums.ChorusDepth];
+            UnpackedPatchData[2] = Patch.PatchData[(int)PatchParamNums.ChorusRate];
             UnpackedPatchData[3] = Patch.PatchData[(int)PatchParamNums.PortamentoMode];
 
-            UnpackedPatchData[4] = Patch.PatchData[(int)PatchParamNums.KeyAssignMode];
+            UnpackedPatchData[4] = Patch.PatchData[(int)PatchParamNums.ModSense];
             UnpackedPatchData[5] = Patch.PatchData[(int)PatchParamNums.PortamentoTime];
             UnpackedPatchData[6] = Patch.PatchData[(int)PatchParamNums.AssignTime];
             UnpackedPatchData[7] = Patch.PatchData[(int)PatchParamNums.BenderRange];

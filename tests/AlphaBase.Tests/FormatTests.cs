@@ -18,13 +18,52 @@ namespace AlphaJuno.Tests
                 for (int k = 0; k < 4; k++)
                 {
                     int t = at + 9 + k * 64;
-                    string name = (prefix + (m * 4 + k + 1).ToString("00")).PadRight(10);
-                    for (int i = 0; i < 10; i++)
+                    PackName(prefix + (m * 4 + k + 1).ToString("00"), buf, t + 42);
+                }
+                buf[at + 265] = 0xF7;
+            }
+            return buf;
+        }
+
+        // A name of the unit's 64 characters, each sent as two nibbles, low first
+        static void PackName(string name, byte[] buf, int at)
+        {
+            name = name.PadRight(10);
+            for (int i = 0; i < 10; i++)
+            {
+                int c = name[i] == ' ' ? 62 : char.IsDigit(name[i]) ? 52 + name[i] - '0' : char.IsUpper(name[i]) ? name[i] - 'A' : 26 + name[i] - 'a';
+                buf[at + i * 2] = (byte)(c & 0xF);
+                buf[at + 1 + i * 2] = (byte)(c >> 4);
+            }
+        }
+
+        // The bytes 0-10 of a patch in the unit's bank layout: tone 70, key range 20-100, portamento time 50,
+        // mod sensitivity 90, key shift -3, volume 110, detune -63, bender range 7 | chord memory 14,
+        // MIDI functions 0x2B, key assign mono | portamento on
+        public static readonly byte[] UnitPatch = { 70, 20, 100, 50, 90, 125, 110, 65, 0x7E, 0x2B, 0x70 };
+
+        // The same patch as PatchData holds it, by slot
+        public static readonly byte[] UnitPatchData = { 70, 20, 100, 50, 1, 90, 125, 110, 65, 0x2B, 7, 14, 0x60 };
+
+        // A patch bank dump as the unit sends it: 16 messages of 4 patches, each 32 bytes sent as nibbles, low first;
+        // every patch is UnitPatch named <prefix>NN
+        public static byte[] PatchBankBytes(string prefix)
+        {
+            byte[] buf = new byte[Sysex.PatchBankSize];
+            for (int m = 0; m < 16; m++)
+            {
+                int at = m * 266;
+                new byte[] { 0xF0, 0x41, 0x37, 0, 0x23, 0x30, 0x01, 0x00, (byte)(m * 4) }.CopyTo(buf, at);
+                for (int k = 0; k < 4; k++)
+                {
+                    int p = at + 9 + k * 64;
+                    for (int i = 0; i < UnitPatch.Length; i++)
                     {
-                        int c = name[i] == ' ' ? 62 : char.IsDigit(name[i]) ? 52 + name[i] - '0' : char.IsUpper(name[i]) ? name[i] - 'A' : 26 + name[i] - 'a';
-                        buf[t + 42 + i * 2] = (byte)(c & 0xF);
-                        buf[t + 43 + i * 2] = (byte)(c >> 4);
+                        buf[p + i * 2] = (byte)(UnitPatch[i] & 0xF);
+                        buf[p + 1 + i * 2] = (byte)(UnitPatch[i] >> 4);
                     }
+                    PackName(prefix + (m * 4 + k + 1).ToString("00"), buf, p + 22);
+                    buf[p + 63] = 1;                // byte 31 is 16
                 }
                 buf[at + 265] = 0xF7;
             }
@@ -106,26 +145,21 @@ namespace AlphaJuno.Tests
             Assert.False(new AlphaPatchData().LoadPatchFromBuf(buf, buf.Length));
         }
 
-        // Every patch field goes through the bank packing to its own place, so a saved bank loads and saves back the same
+        // Every byte of a patch in the unit's bank layout goes to its own patch parameter, and saving gives the bank back the same
         [Fact]
-        public void PatchBankSavedLoadsAndSavesBackTheSame()
+        public void UnitsPatchBankLoadsAndSavesBackTheSame()
         {
-            AlphaPatchBank bank = new AlphaPatchBank();
-            byte[] values = { 70, 20, 100, 50, 1, 90, 125, 110, 65, 0x60, 7, 15, 96 };
-            values.CopyTo(bank[9].Patch.PatchData, 0);
-            bank[9].Patch.PatchName = "Lead";
+            byte[] file = PatchBankBytes("Unit ");
+            AlphaPatchBank bank = new AlphaPatchBank(file, file.Length);
+            Assert.Equal(UnitPatchData, bank[9].Patch.PatchData);
+            Assert.Equal("Unit 10   ", bank[9].Patch.PatchName);
+
             byte[] saved = new byte[Sysex.PatchBankSize];
             Assert.Equal(Sysex.PatchBankSize, bank.WritePatchBankToBuf(saved));
+            Assert.Equal(file, saved);
 
-            AlphaPatchBank loaded = new AlphaPatchBank(saved, saved.Length);
-            Assert.Equal(values, loaded[9].Patch.PatchData);
-            Assert.Equal("Lead      ", loaded[9].Patch.PatchName);
-            byte[] again = new byte[Sysex.PatchBankSize];
-            loaded.WritePatchBankToBuf(again);
-            Assert.Equal(saved, again);
-
-            saved[2] = 0x36;
-            Assert.ThrowsAny<Exception>(() => new AlphaPatchBank(saved, saved.Length));
+            file[2] = 0x36;
+            Assert.ThrowsAny<Exception>(() => new AlphaPatchBank(file, file.Length));
         }
 
         // A run of banked items is sent with the number of its first item in each message
