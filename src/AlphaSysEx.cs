@@ -889,15 +889,15 @@ namespace AlphaJuno
 			return 0;
 		}
 
-		public static int SendWholeToneBankNoHandshake(byte[] buf)
+		public static int SendWholeToneBankNoHandshake(byte[] buf, int len)
 		{
 			if (OutHandle == -1)
 				MidiOutOpen();
-			IntPtr tempPtr = Marshal.AllocHGlobal(ToneBankSize);
-			Marshal.Copy(buf, 0, tempPtr, ToneBankSize);
+			IntPtr tempPtr = Marshal.AllocHGlobal(len);
+			Marshal.Copy(buf, 0, tempPtr, len);
 			OutHdr.data = tempPtr;
-			OutHdr.bufferLength = ToneBankSize;
-			OutHdr.bytesRecorded = ToneBankSize;
+			OutHdr.bufferLength = len;
+			OutHdr.bytesRecorded = len;
 
 			Int32 MidiHdrSize = Marshal.SizeOf(OutHdr);
 

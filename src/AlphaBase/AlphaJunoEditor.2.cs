@@ -339,12 +339,12 @@ namespace AlphaJuno
 									  "and \"Bulk Load\".  Your display should read \"Bulk Load " +
 									  "MIDI.o\".  This undocumented method bypasses the SysEx " +
 									  "handshaking, which is what this program requires.");
-				Sysex.SendWholeToneBankNoHandshake(buf);
+				Sysex.SendWholeToneBankNoHandshake(buf, len);
 			}
 			else    // MKS-50
 			{
 				DialogMessageBox.Show("Set your MKS-50 to \"Bulk*Load  [T-*]\" and hit \"Write\".");
-				Sysex.SendWholeToneBankNoHandshake(buf);
+				Sysex.SendWholeToneBankNoHandshake(buf, len);
 			}
 		}
 
@@ -584,7 +584,7 @@ namespace AlphaJuno
 			}
 
 			DialogMessageBox.Show("Set your MKS-50 to \"Bulk*Load  [P-*]\" and hit \"Write\".");
-			Sysex.SendWholeToneBankNoHandshake(buf);
+			Sysex.SendWholeToneBankNoHandshake(buf, len);
 		}
 
 		private void btnReceivePatchBank_Click(object sender, System.EventArgs e)
@@ -672,18 +672,20 @@ namespace AlphaJuno
 						bankStream.Close();
 
 						bool success = false;
+						AlphaChordBank bank = null;
 
 						// loaded buffer
 						if (totalbytes == 202)
 						{
-							ChordBank = new AlphaChordBank( buf );
-							success = ChordBank.ValidateChordBank();
+							bank = new AlphaChordBank( buf );
+							success = bank.ValidateChordBank();
 						}					
 					
 						if(!success)
 							DialogMessageBox.Show("Not a valid Chord Memory bank file");
 						else
 						{
+							ChordBank = bank;
 							listChordBank.DataSource = ChordBank;
 							txtChordBank.Text = fileName;
 						}
@@ -749,12 +751,13 @@ namespace AlphaJuno
 		
 			if( len == 202 )
 			{
-				ChordBank = new AlphaChordBank( buf );
+				AlphaChordBank bank = new AlphaChordBank( buf );
 
-				if(!ChordBank.ValidateChordBank())
+				if(!bank.ValidateChordBank())
 					DialogMessageBox.Show("Not a valid Chord bank.  Perhaps you sent the wrong type of data?");
 				else
 				{
+					ChordBank = bank;
 					listChordBank.DataSource = ChordBank;
 					txtChordBank.Text = "From Unit";
 				}
@@ -891,9 +894,11 @@ namespace AlphaJuno
 			// set patch name
 			Patch.PatchName = txtPatchName.Text;
 
-			// update bank display
-			bankListPatch1.DataSource = null;
-			bankListPatch1.DataSource = PatchBank[0];
+			// update the display of the bank that holds the patch
+			int bank = (bankListPatch2.SelectedItem != null && ((PatchBankItem)bankListPatch2.SelectedItem).Patch == Patch) ? 1 : 0;
+			BankListBox blb = (bank == 0) ? bankListPatch1 : bankListPatch2;
+			blb.DataSource = null;
+			blb.DataSource = PatchBank[bank];
 			
 			// update the patch
 			btnSendPatch_Click(this, e);
@@ -1089,11 +1094,13 @@ namespace AlphaJuno
 				cmbPCGroup.Items[0] = "A";
 				cmbPCGroup.Items[1] = "B";
 				
+				TabPage selected = tabCtrlMain.SelectedTab;
 				if(!tabPgPatch.IsHandleCreated) tabPgPatch.CreateControl();
 				tabCtrlMain.TabPages.Insert(2, tabPgPatch);
 				
 				if(!tabPgChord.IsHandleCreated) tabPgChord.CreateControl();
 				tabCtrlMain.TabPages.Insert(3, tabPgChord);
+				tabCtrlMain.SelectedTab = selected;
 				btnSendToneBankToPatchBank.Enabled = true;
 			}
 			

@@ -46,6 +46,18 @@ namespace AlphaJuno
             set { Value = value; Invalidate(); }
         }
 
+        // Every button reaches this MouseDown; TrackBar's own handling (Mono's pages the bar on any button) gets
+        // all but the right one, which, as on Windows, leaves the value alone and is left to the CC dialog
+        public new event MouseEventHandler MouseDown;
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right)
+                base.OnMouseDown(e);
+            if (MouseDown != null)
+                MouseDown(this, e);
+        }
+
         protected override void OnValueChanged(EventArgs e)
         {
             base.OnValueChanged(e);

@@ -38,7 +38,7 @@ namespace AlphaJuno.Tests
                     list.SelectedIndexChanged += trim;
                     Ui.Messages(() => Ui.Call(ed, "btnSendToneBank_Click", null, EventArgs.Empty));
                     byte[] sent = Ui.TakeOut();
-                    Assert.Equal(FormatTests.ToneBankBytes("Bank").Skip(266).Take(266), sent.Take(266));
+                    Assert.Equal(FormatTests.ToneBankBytes("Bank").Skip(266).Take(266), sent);
 
                     list.SetSelected(7, false);
                     Assert.Equal(new[] { "You must select a range of Tones in multiples of 4" }, Ui.Messages(() => Ui.Call(ed, "btnSendToneBank_Click", null, EventArgs.Empty)));

@@ -29,45 +29,43 @@ namespace AlphaJuno.Tests
             });
         }
 
-        // Every patch of a bank the program saved shows in the editor; a new name goes to the bank list and is sent
+        // A patch bank the unit sends goes into bank 2; a clicked patch shows every value, sending the bank gives it back
+        // the same, and a new name goes to that bank's list and is sent with the patch
         [Fact]
-        public void PatchesOfASavedBankShowAndTakeANewName()
+        public void PatchesOfTheUnitsBankShowAndTakeANewName()
         {
             Ui.Run(() =>
             {
                 using (AlphaJunoEditor ed = Ui.NewEditor())
                 {
                     Ui.Get<ComboBox>(ed, "cmbJunoType").SelectedIndex = 1;
-                    AlphaPatchBank made = new AlphaPatchBank();
-                    new byte[] { 70, 20, 100, 50, 1, 90, 125, 110, 65, 0x60, 7, 15, 96 }.CopyTo(made[2].Patch.PatchData, 0);
-                    byte[] saved = new byte[Sysex.PatchBankSize];
-                    made.WritePatchBankToBuf(saved);
-                    AlphaPatchBank bank = new AlphaPatchBank(saved, saved.Length);
-                    Ui.Get<AlphaPatchBank[]>(ed, "PatchBank")[0] = bank;
-                    BankListBox list = Ui.Get<BankListBox>(ed, "bankListPatch1");
-                    list.DataSource = bank;
+                    Ui.Get<ComboBox>(ed, "cmbAlphaInDevs").SelectedIndex = 1;
+                    Ui.Get<RadioButton>(ed, "radPatchBank2").Checked = true;
                     Ui.Get<TabControl>(ed, "tabCtrlMain").SelectedTab = Ui.Get<TabPage>(ed, "tabPgPatch");
-                    Ui.Pump(100);
+                    byte[] unit = FormatTests.PatchBankBytes("Unit ");
+                    Ui.Answer(() => Ui.Call(ed, "btnReceivePatchBank_Click", null, EventArgs.Empty), Ui.UnitSends(unit));
+                    BankListBox list = Ui.Get<BankListBox>(ed, "bankListPatch2");
+                    Assert.Equal("From Unit", Ui.Get<TextBox>(ed, "txtPatchBank2").Text);
 
-                    Assert.Empty(Ui.Messages(() =>
-                    {
-                        for (int i = 63; i >= 2; i--)
-                        {
-                            ClickItem(list, i);
-                        }
-                    }));
-                    Assert.Equal(-3, Ui.Get<CtrlTrackAndText>(ed, "ttKeyShift").Value);
-                    Assert.Equal(16, Ui.Get<CtrlTrackAndText>(ed, "ttChordMem").Value);
+                    Assert.Empty(Ui.Messages(() => ClickItem(list, 12)));
+                    Assert.Equal(new[] { 1, 6 }, new[] { Ui.Get<ComboBox>(ed, "cmbToneBank").SelectedIndex, Ui.Get<ComboBox>(ed, "cmbToneNum").SelectedIndex });
+                    Assert.Equal(new[] { 8, 87 }, new[] { Ui.Get<CtrlTrackAndTextKeyRange>(ed, "ttkrLow").Value, Ui.Get<CtrlTrackAndTextKeyRange>(ed, "ttkrHigh").Value });
+                    Assert.Equal(new[] { 50, 90, -3, 110, -63, 7, 15 }, new[] { "ttPortaTime", "ttModSense", "ttKeyShift", "ttVol", "ttDetune", "ttMonoBend", "ttChordMem" }.Select(c => Ui.Get<CtrlTrackAndText>(ed, c).Value));
+                    Assert.Equal(2, Ui.Get<CtrlTrackAndLCD>(ed, "tlKeyAssignMode").Value);
+                    Assert.Equal(new[] { true, true, false, true, false, true, false, false }, new[] { "chkPortaOn", "chkMidiAfter", "chkMidiBender", "chkMidiExcl", "chkMidiHold", "chkMidiMod", "chkMidiVol", "chkMidiPorta" }.Select(c => Ui.Get<CtrlChk>(ed, c).Checked));
                     Assert.Empty(Ui.TakeOut());
 
+                    Ui.Messages(() => Ui.Call(ed, "btnSendPatchBank_Click", null, EventArgs.Empty));
+                    Assert.Equal(unit, Ui.TakeOut());
+
                     TextBox name = Ui.Get<TextBox>(ed, "txtPatchName");
-                    name.Text = "Lead 5";
+                    name.Text = "Second 2";
                     Ui.Call(ed, "txtPatchName_Validating", name, new System.ComponentModel.CancelEventArgs());
                     Ui.Call(ed, "txtPatchName_Validated", name, EventArgs.Empty);
-                    Assert.Equal("Lead 5", list.Items[2].ToString());
+                    Assert.Equal("Second 2", list.Items[12].ToString());
                     byte[] sent = Ui.TakeOut();
                     Assert.Equal(Sysex.PatchSize, sent.Length);
-                    Assert.Equal(new byte[] { 70, 20, 100, 50, 1, 90, 125, 110, 65, 0x60, 7, 15, 96, 11, 30, 26, 29, 62, 57 }, sent.Skip(7).Take(19).ToArray());
+                    Assert.Equal(FormatTests.UnitPatchData.Concat(new byte[] { 18, 30, 28, 40, 39, 29, 62, 54, 62, 62 }), sent.Skip(7).Take(23));
                 }
             });
         }
@@ -130,6 +128,11 @@ namespace AlphaJuno.Tests
                     Ui.Answer(() => Ui.Call(ed, "btnReceiveChordBank_Click", null, EventArgs.Empty), Ui.UnitSends(buf));
                     Assert.Equal("16: C4 D#4 G4 ", Ui.Get<ListBox>(ed, "listChordBank").Items[15].ToString());
                     Assert.Equal("From Unit", Ui.Get<TextBox>(ed, "txtChordBank").Text);
+
+                    new AlphaChordBank().WriteChordBankToBuf(buf);
+                    buf[5] = 0x20;                  // refused: the bank stays as it was
+                    Ui.Answer(() => Ui.Call(ed, "btnReceiveChordBank_Click", null, EventArgs.Empty), Ui.UnitSends(buf));
+                    Assert.Equal("16: C4 D#4 G4 ", Ui.Get<AlphaChordBank>(ed, "ChordBank")[15].ToString());
                 }
             });
         }

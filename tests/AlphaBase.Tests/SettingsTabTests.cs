@@ -22,7 +22,10 @@ namespace AlphaJuno.Tests
                     Assert.Equal(new[] { "Mem", "Preset" }, group.Items.Cast<string>());
                     Assert.Equal(3, tabs.TabPages.Count);
 
+                    TabPage settings = Ui.Get<TabPage>(ed, "tabPgSettings");
+                    tabs.SelectedTab = settings;
                     type.SelectedIndex = 1;
+                    Assert.Same(settings, tabs.SelectedTab);
                     Assert.Equal(new[] { "A", "B" }, group.Items.Cast<string>());
                     Assert.Same(Ui.Get<TabPage>(ed, "tabPgPatch"), tabs.TabPages[2]);
                     Assert.Same(Ui.Get<TabPage>(ed, "tabPgChord"), tabs.TabPages[3]);
@@ -92,8 +95,10 @@ namespace AlphaJuno.Tests
                 {
                     Ui.Get<ComboBox>(ed, "cmbKeybdInDevs").SelectedIndex = 2;
                     CtrlTrackAndText freq = Ui.Get<CtrlTrackAndText>(ed, "ttFreq");
+                    AlphaJunoTrackbar bar = Ui.Get<AlphaJunoTrackbar>(freq, "trackBar");
                     bool moved = false;
-                    Ui.Answer(() => ed.ShowCCDialog(freq, new System.Drawing.Point(100, 100)), (DialogCCAssign dlg) =>
+                    // a right click on the bar above the thumb opens the dialog and leaves the value
+                    Ui.Answer(() => Ui.Call(bar, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, bar.Width / 2, 8, 0)), (DialogCCAssign dlg) =>
                     {
                         if (!moved)
                             Ui.FromKeybd(0xB0, 74, 1);      // the knob is moved while the dialog is open
@@ -101,8 +106,8 @@ namespace AlphaJuno.Tests
                         return dlg.cmbCC.SelectedIndex == 74 ? DialogResult.OK : (DialogResult?)null;
                     });
                     Assert.Equal(74, Sysex.GetCC(freq));
-
-                    Ui.TakeOut();
+                    Assert.Equal(0, freq.Value);
+                    Assert.Empty(Ui.TakeOut());
                     Ui.FromKeybd(0xB0, 74, 127);
                     Ui.PumpUntil(() => freq.Value == 127);
                     Assert.Equal(Ui.Ipr(0x20, 16, 127), Ui.TakeOut());
