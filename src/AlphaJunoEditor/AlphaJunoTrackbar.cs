@@ -46,8 +46,8 @@ namespace AlphaJuno
             set { Value = value; Invalidate(); }
         }
 
-        // Every button reaches this MouseDown; TrackBar's own handling (Mono's pages the bar on any button) gets
-        // all but the right one, which, as on Windows, leaves the value alone and is left to the CC dialog
+        // Mono's TrackBar pages the bar on any button, Windows' not on the right one: the right button is kept from
+        // TrackBar's own handling and reaches only the handlers of this MouseDown (the CC dialog)
         public new event MouseEventHandler MouseDown;
 
         protected override void OnMouseDown(MouseEventArgs e)
