@@ -590,7 +590,7 @@ namespace AlphaJuno
         // Ensure each parameter is assigned only once
         private void dataCCs_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            if (e.ColumnIndex == 0)             // Ensure param name is unique
+            if (e.ColumnIndex == 0 && e.FormattedValue.ToString() != "")    // Ensure param name is unique (none is picked yet on the new-row line)
             {
                 ToneParamNums num;
                 int i;

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -112,6 +113,11 @@ namespace AlphaJuno.Tests
                     Ui.PumpUntil(() => freq.Value == 127);
                     Assert.Equal(Ui.Ipr(0x20, 16, 127), Ui.TakeOut());
 
+                    // the grid's new-row line left with no parameter picked passes; a parameter assigned already is refused
+                    DataGridView grid = Ui.Get<DataGridView>(ed, "dataCCs");
+                    Assert.False(LeaveParamCell(grid, ""));
+                    Assert.Equal(new[] { "There can only be one assignment per parameter" }, Ui.Messages(() => Assert.True(LeaveParamCell(grid, "VCFCutoff"))));
+
                     Sysex.CCControls[0].ParamNum = ToneParamNums.DCONoise;      // as the grid's parameter column sets it
                     Ui.FromKeybd(0xB0, 74, 127);
                     CtrlTrackAndText noise = Ui.Get<CtrlTrackAndText>(ed, "ttNoise");
@@ -137,6 +143,15 @@ namespace AlphaJuno.Tests
                     Assert.Equal(0, Sysex.GetCC(freq));
                 }
             });
+        }
+
+        // The grid validates the parameter cell of the row after the last as the user leaves it; true: the cell is kept
+        static bool LeaveParamCell(DataGridView grid, string value)
+        {
+            DataGridViewCellValidatingEventArgs e = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
+                BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { 0, grid.RowCount, value }, null);
+            Ui.Call(grid, "OnCellValidating", e);
+            return e.Cancel;
         }
 
         [Fact]
