@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 
@@ -195,7 +196,7 @@ namespace AlphaJuno {
         private int SelectedTone;
         private uint RandCnt;
         private DialogCCAssign CCdlg;
-        private IntBox CCnum;
+        private StrongBox<int> CCnum;
         private string CCmapfile;
         private Pen PenDCO;
         private Pen PenVCA;

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.ComponentModel;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace AlphaJuno
@@ -141,7 +142,7 @@ namespace AlphaJuno
 			cmbJunoType.SelectedIndex = 0;
 
 			/* CC Dialog */
-			CCnum = new IntBox();
+			CCnum = new StrongBox<int>();
 			CCdlg = new DialogCCAssign(CCnum);
 
 			/* Data fill settings for sysex */

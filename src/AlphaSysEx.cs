@@ -2,6 +2,7 @@ using System;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using System.Collections.Generic;
 
@@ -151,7 +152,7 @@ namespace AlphaJuno
 		private static int BufAlloc = 0;
 		private static int BufIdx = -1;
 		private static byte[] BufBank = new byte[ToneBankSize];
-		private static IntBox oRecvBytes = new IntBox();
+		private static StrongBox<int> oRecvBytes = new StrongBox<int>();
 		private static bool ExpectingChordBank = false;
 		private static bool ExpectingToneBank = false;
 		private static bool Connected = false;
@@ -160,7 +161,7 @@ namespace AlphaJuno
 		private static int BufBankCnt;
 		private static DialogSysexReceive Srd;
 		public static ToneReceived ToneReceivedMethod;
-		public static IntBox CCnum;
+		public static StrongBox<int> CCnum;
 		public static RequestControlDelegate RequestControl;
 
 		public const int ToneSize = 54;

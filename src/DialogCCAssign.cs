@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace AlphaJuno
@@ -11,7 +12,7 @@ namespace AlphaJuno
         private Button btnOK;
         private Button btnCancel;
 
-        private IntBox CCnum;
+        private StrongBox<int> CCnum;
         private System.Windows.Forms.Timer myTimer;
 
         protected override void Dispose(bool disposing)
@@ -100,7 +101,7 @@ namespace AlphaJuno
 
         private System.ComponentModel.IContainer components = null;
 
-        public DialogCCAssign(IntBox ccnum)
+        public DialogCCAssign(StrongBox<int> ccnum)
         {
             InitializeComponent();
             CCnum = ccnum;

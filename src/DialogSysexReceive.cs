@@ -1,15 +1,16 @@
 using System;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace AlphaJuno
 {
     public partial class DialogSysexReceive : Form
     {
-        private IntBox oRecvBytes;
+        private StrongBox<int> oRecvBytes;
         private int TargetBytes;
         private static System.Windows.Forms.Timer myTimer;
 
-        public DialogSysexReceive(IntBox recvbytes, int targetbytes, String msg)
+        public DialogSysexReceive(StrongBox<int> recvbytes, int targetbytes, String msg)
         {
             InitializeComponent();
             lblMessage.Text = msg;
