@@ -143,7 +143,7 @@ namespace AlphaJuno
 		private static MidiInProc AlphaInProc = new MidiInProc(AlphaMidiInCallback);
 		private static MidiInProc KeybdInProc = new MidiInProc(KeybdMidiInCallback);
 
-		private static byte[] MsgIPR = { 0xF0, 0x41, 0x36, 0x00, 0x23, MIDI_IO_STATUS, 0x01, 0x00, 0x00, 0xF7 };
+		private static byte[] MsgIPR = { 0xF0, 0x41, 0x36, 0x00, 0x23, 0x20, 0x01, 0x00, 0x00, 0xF7 };
 
 		private static MidiHeader OutHdr = new MidiHeader();
 		private static MidiHeader[] AlphaInHdr = new MidiHeader[16];
@@ -205,10 +205,9 @@ namespace AlphaJuno
 		{
 			UInt32 numDevs = midiOutGetNumDevs();
 			MidiOutCaps outdevcaps = new MidiOutCaps();
-			int rc;
 			for (int i = 0; i < numDevs; ++i)
 			{
-				rc = midiOutGetDevCaps(i, ref outdevcaps, Marshal.SizeOf(outdevcaps));
+				midiOutGetDevCaps(i, ref outdevcaps, Marshal.SizeOf(outdevcaps));
 				OutDevNames[i] = outdevcaps.name;
 			}
 		}
@@ -217,10 +216,9 @@ namespace AlphaJuno
 		{
 			UInt32 numDevs = midiInGetNumDevs();
 			MidiInCaps indevcaps = new MidiInCaps();
-			int rc;
 			for (int i = 0; i < numDevs; ++i)
 			{
-				rc = midiInGetDevCaps(i, ref indevcaps, Marshal.SizeOf(indevcaps));
+				midiInGetDevCaps(i, ref indevcaps, Marshal.SizeOf(indevcaps));
 				InDevNames[i] = System.Text.Encoding.Default.GetString(indevcaps.name).Split('\0')[0];
 			}
 		}
@@ -243,7 +241,7 @@ namespace AlphaJuno
 					// so we shouldn't have to do a busy wait here, but we'll keep this
 					// as a reminder of the current handshaking protocol being used.
 					while (!DoneClose)
-						System.Threading.Thread.Sleep(IPRSize);
+						System.Threading.Thread.Sleep(10);
 			}
 		}
 
@@ -268,7 +266,7 @@ namespace AlphaJuno
 			// Busy wait: we can't return until we know the MIDI out device is really open and our out handle is valid.
 			// This is a busy wait, but it should last only 10-20 msec.
 			while (!DoneOpen)
-				System.Threading.Thread.Sleep(IPRSize);
+				System.Threading.Thread.Sleep(10);
 		}
 
 		//----------------------------------------- MIDI In device callbacks
@@ -287,7 +285,7 @@ namespace AlphaJuno
 				{	
 					// param1 from this callback and PtrAlphaInHdr[] both are pointers to the header
 					// so we can use that to find out which buffer has been filled.
-					if (PtrAlphaInHdr[i] == (IntPtr)param1)
+					if (PtrAlphaInHdr[i] == param1)
 						BufNum = i;
 					++i;
 				}
@@ -405,7 +403,7 @@ namespace AlphaJuno
 			// Busy wait: we can't return until we know the MIDI in device is really open
 			// This is a busy wait, but it should last only 10-20 msec.
 			while(!DoneOpen)
-				System.Threading.Thread.Sleep(IPRSize);
+				System.Threading.Thread.Sleep(10);
 
 			rc = midiInStart(KeybdInHandle);
 			if (rc != MMSYSERR_NOERROR)
@@ -439,7 +437,7 @@ namespace AlphaJuno
 			// Busy wait: we can't return until we know the MIDI in device is really closed
 			// This is a busy wait, but it should last only 10-20 msec.
 			while (!DoneClose)
-				System.Threading.Thread.Sleep(IPRSize);
+				System.Threading.Thread.Sleep(10);
 
 			KeybdInHandle = -1;
 		}
@@ -463,8 +461,7 @@ namespace AlphaJuno
 						DialogMessageBox.Show("Unexpected error while closing input device. midiInUnprepareHeader() rc = " + rc.ToString() +
 							". Continuing attempting to close it anyway.");
 					}
-					IntPtr temp = AlphaInHdr[i].data;
-					Marshal.FreeHGlobal(temp);
+					Marshal.FreeHGlobal(AlphaInHdr[i].data);
 					Marshal.FreeHGlobal(PtrAlphaInHdr[i]);
 				}
 				BufAlloc = 0;
@@ -479,7 +476,7 @@ namespace AlphaJuno
 				// Busy wait: we can't return until we know the MIDI in device is really closed
 				// This is a busy wait, but it should last only 10-20 msec.
 				while (!DoneClose)
-					System.Threading.Thread.Sleep(IPRSize);
+					System.Threading.Thread.Sleep(10);
 				
 				AlphaInHandle = -1;
 			}
@@ -550,14 +547,13 @@ namespace AlphaJuno
 				// Busy wait: we can't return until we know the MIDI in device is really open
 				// This is a busy wait, but it should last only 10-20 msec.
 				while (!DoneOpen)
-					System.Threading.Thread.Sleep(IPRSize);
+					System.Threading.Thread.Sleep(10);
 			}
 
 			for (int i = BufAlloc; i < 16; ++i)
 			{
 				AlphaInHdr[i] = new MidiHeader();
-				IntPtr temp = Marshal.AllocHGlobal(InputBufSize);
-				AlphaInHdr[i].data = temp;
+				AlphaInHdr[i].data = Marshal.AllocHGlobal(InputBufSize);
 				AlphaInHdr[i].bufferLength = InputBufSize;
 				MidiHdrSize = Marshal.SizeOf(AlphaInHdr[i]);
 				PtrAlphaInHdr[i] = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(MidiHeader)));
@@ -641,14 +637,13 @@ namespace AlphaJuno
 				// Busy wait: we can't return until we know the MIDI in device is really open
 				// This is a busy wait, but it should last only 10-20 msec.
 				while (!DoneOpen)
-					System.Threading.Thread.Sleep(IPRSize);
+					System.Threading.Thread.Sleep(10);
 			}
 
 			if (BufAlloc == 0)
 			{
 				AlphaInHdr[0] = new MidiHeader();
-				IntPtr temp = Marshal.AllocHGlobal(InputBufSize);
-				AlphaInHdr[0].data = temp;
+				AlphaInHdr[0].data = Marshal.AllocHGlobal(InputBufSize);
 				AlphaInHdr[0].bufferLength = InputBufSize;
 				MidiHdrSize = Marshal.SizeOf(AlphaInHdr[0]);
 				PtrAlphaInHdr[0] = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(MidiHeader)));
@@ -689,8 +684,7 @@ namespace AlphaJuno
 			ExpectingChordBank = false;
 			if (dr == DialogResult.OK)
 			{
-				IntPtr temp = AlphaInHdr[BufIdx].data;
-				Marshal.Copy(temp, buf, RxTotalBytes, AlphaInHdr[BufIdx].bytesRecorded);
+				Marshal.Copy(AlphaInHdr[BufIdx].data, buf, RxTotalBytes, AlphaInHdr[BufIdx].bytesRecorded);
 				RxTotalBytes += AlphaInHdr[BufIdx].bytesRecorded;
 			}
 			if (BufIdx != -1)
@@ -732,14 +726,13 @@ namespace AlphaJuno
 				// Busy wait: we can't return until we know the MIDI in device is really open
 				// This is a busy wait, but it should last only 10-20 msec.
 				while (!DoneOpen)
-					System.Threading.Thread.Sleep(IPRSize);
+					System.Threading.Thread.Sleep(10);
 			}
 
 			if (BufAlloc == 0)
 			{
 				AlphaInHdr[0] = new MidiHeader();
-				IntPtr temp = Marshal.AllocHGlobal(InputBufSize);
-				AlphaInHdr[0].data = temp;
+				AlphaInHdr[0].data = Marshal.AllocHGlobal(InputBufSize);
 				AlphaInHdr[0].bufferLength = InputBufSize;
 				MidiHdrSize = Marshal.SizeOf(AlphaInHdr[0]);
 				PtrAlphaInHdr[0] = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(MidiHeader)));
@@ -779,8 +772,8 @@ namespace AlphaJuno
 			if (OutHandle == -1)
 				MidiOutOpen();
 
-			MsgIPR[3] = (byte)Sysex.Chan;
-			MsgIPR[5] = (byte)(MIDI_IO_STATUS);
+			MsgIPR[3] = Sysex.Chan;
+			MsgIPR[5] = 0x20; // Tone
 			MsgIPR[7] = (byte)num;
 			MsgIPR[8] = (byte)val;
 
@@ -788,11 +781,11 @@ namespace AlphaJuno
 
 			IntPtr tempPtr = Marshal.AllocHGlobal(IPRSize);
 
-			Marshal.Copy(MsgIPR, 0, tempPtr, 10);
+			Marshal.Copy(MsgIPR, 0, tempPtr, IPRSize);
 
 			OutHdr.data = tempPtr;
-			OutHdr.bufferLength = 10;
-			OutHdr.bytesRecorded = 10;
+			OutHdr.bufferLength = IPRSize;
+			OutHdr.bytesRecorded = IPRSize;
 			MidiHdrSize = Marshal.SizeOf(OutHdr);
 
 			rc = midiOutPrepareHeader(OutHandle, ref OutHdr, MidiHdrSize);
@@ -816,7 +809,7 @@ namespace AlphaJuno
 			// Busy wait: Wait until the header is returned before quitting this function
 			// This is a busy wait, but it should last only 10-20 msec.
 			while (!DoneSend)
-				System.Threading.Thread.Sleep(IPRSize);
+				System.Threading.Thread.Sleep(10);
 			rc = midiOutUnprepareHeader(OutHandle, ref OutHdr, MidiHdrSize);
 			if (rc != MMSYSERR_NOERROR)
 			{
@@ -837,18 +830,18 @@ namespace AlphaJuno
 			message[0] = 0xF0;  // SysEx status
 			message[1] = 0x41;  // Manufacturer = "Roland"
 			message[2] = 0x35;  // Device = "Alpha Juno"
-			message[3] = (byte)Sysex.Chan;
+			message[3] = Sysex.Chan;
 			message[4] = 0x23;  // Parameter Group
-			message[5] = MIDI_IO_STATUS;
+			message[5] = 0x20;  // Tone
 			message[6] = 0x01;  // Tone
 			for (int i = 0; i < 36; ++i)
 				message[7 + i] = tone.ToneData[i];
-			for (int i = 0; i < IPRSize; ++i)
+			for (int i = 0; i < 10; ++i)
 				message[43 + i] = tone.byteToneName[i];
 			message[53] = 0xF7;
 
 			MidiHeader SysexHdr = new MidiHeader();
-			IntPtr tempPtr = Marshal.AllocHGlobal(54);
+			IntPtr tempPtr = Marshal.AllocHGlobal(ToneSize);
 
 			Marshal.Copy(message, 0, tempPtr, ToneSize);
 
@@ -878,7 +871,7 @@ namespace AlphaJuno
 			// Busy wait: Wait until the header is returned before quitting this function
 			// This is a busy wait, but it should last only 10-20 msec.
 			while (!DoneSend)
-				System.Threading.Thread.Sleep(IPRSize);
+				System.Threading.Thread.Sleep(10);
 			rc = midiOutUnprepareHeader(OutHandle, ref SysexHdr, MidiHdrSize);
 			if (rc != MMSYSERR_NOERROR)
 			{
@@ -923,7 +916,7 @@ namespace AlphaJuno
 			// Busy wait: Wait until the header is returned before quitting this function
 			// This is a busy wait, but it should last only 10-20 msec.
 			while (!DoneSend)
-				System.Threading.Thread.Sleep(IPRSize);
+				System.Threading.Thread.Sleep(10);
 			rc = midiOutUnprepareHeader(OutHandle, ref OutHdr, MidiHdrSize);
 			if (rc != MMSYSERR_NOERROR)
 			{
@@ -940,7 +933,7 @@ namespace AlphaJuno
 			if (OutHandle == -1)
 				MidiOutOpen();
 
-			MsgIPR[3] = (byte)Sysex.Chan;
+			MsgIPR[3] = Sysex.Chan;
 			MsgIPR[5] = 0x30; // Patch/Chm
 			MsgIPR[7] = num;
 			MsgIPR[8] = (byte)val;
@@ -949,11 +942,11 @@ namespace AlphaJuno
 
 			IntPtr tempPtr = Marshal.AllocHGlobal(IPRSize);
 
-			Marshal.Copy(MsgIPR, 0, tempPtr, 10);
+			Marshal.Copy(MsgIPR, 0, tempPtr, IPRSize);
 
 			OutHdr.data = tempPtr;
-			OutHdr.bufferLength = 10;
-			OutHdr.bytesRecorded = 10;
+			OutHdr.bufferLength = IPRSize;
+			OutHdr.bytesRecorded = IPRSize;
 			MidiHdrSize = Marshal.SizeOf(OutHdr);
 
 			rc = midiOutPrepareHeader(OutHandle, ref OutHdr, MidiHdrSize);
@@ -977,7 +970,7 @@ namespace AlphaJuno
 			// Busy wait: Wait until the header is returned before quitting this function
 			// This is a busy wait, but it should last only 10-20 msec.
 			while (!DoneSend)
-				System.Threading.Thread.Sleep(IPRSize);
+				System.Threading.Thread.Sleep(10);
 			rc = midiOutUnprepareHeader(OutHandle, ref OutHdr, MidiHdrSize);
 			if (rc != MMSYSERR_NOERROR)
 			{
@@ -998,13 +991,13 @@ namespace AlphaJuno
 			message[0] = 0xF0;  // SysEx status
 			message[1] = 0x41;  // Manufacturer = "Roland"
 			message[2] = 0x35;  // Device = "Alpha Juno"
-			message[3] = (byte)Sysex.Chan;
+			message[3] = Sysex.Chan;
 			message[4] = 0x23;  // Parameter Group
 			message[5] = 0x30;  // Patch
 			message[6] = 0x01;  // Patch
 			for (int i = 0; i < 13; ++i)
 				message[7 + i] = patch.PatchData[i];
-			for (int i = 0; i < IPRSize; ++i)
+			for (int i = 0; i < 10; ++i)
 				message[20 + i] = patch.bytePatchName[i];
 			message[30] = 0xF7;
 
@@ -1039,7 +1032,7 @@ namespace AlphaJuno
 			// Busy wait: Wait until the header is returned before quitting this function
 			// This is a busy wait, but it should last only 10-20 msec.
 			while (!DoneSend)
-				System.Threading.Thread.Sleep(IPRSize);
+				System.Threading.Thread.Sleep(10);
 			rc = midiOutUnprepareHeader(OutHandle, ref SysexHdr, MidiHdrSize);
 			if (rc != MMSYSERR_NOERROR)
 			{
@@ -1085,7 +1078,7 @@ namespace AlphaJuno
 			// Busy wait: Wait until the header is returned before quitting this function
 			// This is a busy wait, but it should last only 10-20 msec.
 			while (!DoneSend)
-				System.Threading.Thread.Sleep(IPRSize);
+				System.Threading.Thread.Sleep(10);
 			rc = midiOutUnprepareHeader(OutHandle, ref OutHdr, MidiHdrSize);
 			if (rc != MMSYSERR_NOERROR)
 			{
