@@ -630,8 +630,8 @@ namespace AlphaJuno
 			{
 				byte tonenum = (byte)((cmbToneBank.SelectedIndex*64) + cmbToneNum.SelectedIndex );
 				
-				Patch.PatchData[0] = tonenum;
-				SendPatchDataChange(ToneParamNums.DCOEnvMode, tonenum);
+				Patch.PatchData[(int)PatchParamNums.PatchNum] = tonenum;
+				SendPatchDataChange((ToneParamNums)PatchParamNums.PatchNum, tonenum);
 			}
 		}
 
@@ -645,7 +645,7 @@ namespace AlphaJuno
 			for( int i=0; i<64; i++ )
 			{
 				pbank[i].Patch.PatchName = tbank[i].Name;
-				pbank[i].Patch.PatchData[0] = (byte)i;
+				pbank[i].Patch.PatchData[(int)PatchParamNums.PatchNum] = (byte)i;
 				pbank[i].IsEmpty = false;
 			}
 		}

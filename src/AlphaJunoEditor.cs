@@ -350,75 +350,75 @@ namespace AlphaJuno
 			ValueChangeAction vca = new ValueChangeAction(SendPatchDataChange);
 
 			ttVol.toneOrPatchCtrl = ToneOrPatchCtrl.PatchCtrl;
-			ttVol.toneParamNum = ToneParamNums.DCOSubLevel;
+			ttVol.toneParamNum = (ToneParamNums)PatchParamNums.Volume;
 			ttVol.valueChangeAction = vca;
 
 			ttModSense.toneOrPatchCtrl = ToneOrPatchCtrl.PatchCtrl;
-			ttModSense.toneParamNum = ToneParamNums.DCOWaveSub;
+			ttModSense.toneParamNum = (ToneParamNums)PatchParamNums.ModSense;
 			ttModSense.valueChangeAction = vca;
 
 			chkPortaOn.toneOrPatchCtrl = ToneOrPatchCtrl.PatchCtrl;
-			chkPortaOn.toneParamNum = ToneParamNums.DCOWaveSaw;
+			chkPortaOn.toneParamNum = (ToneParamNums)PatchParamNums.PortamentoOn;
 			chkPortaOn.valueChangeAction = vca;
 
 			ttPortaTime.toneOrPatchCtrl = ToneOrPatchCtrl.PatchCtrl;
-			ttPortaTime.toneParamNum = ToneParamNums.DCOWavePulse;
+			ttPortaTime.toneParamNum = (ToneParamNums)PatchParamNums.PortamentoTime;
 			ttPortaTime.valueChangeAction = vca;
 
 			ttKeyShift.toneOrPatchCtrl = ToneOrPatchCtrl.PatchCtrl;
-			ttKeyShift.toneParamNum = ToneParamNums.DCORange;
+			ttKeyShift.toneParamNum = (ToneParamNums)PatchParamNums.KeyShift;
 			ttKeyShift.valueChangeAction = vca;
 
 			ttDetune.toneOrPatchCtrl = ToneOrPatchCtrl.PatchCtrl;
-			ttDetune.toneParamNum = ToneParamNums.DCONoise;
+			ttDetune.toneParamNum = (ToneParamNums)PatchParamNums.Detune;
 			ttDetune.valueChangeAction = vca;
 
 			ttkrLow.toneOrPatchCtrl = ToneOrPatchCtrl.PatchCtrl;
-			ttkrLow.toneParamNum = ToneParamNums.VCFEnvMode;
+			ttkrLow.toneParamNum = (ToneParamNums)PatchParamNums.KeyRangeLow;
 			ttkrLow.valueChangeAction = vca;
 
 			ttkrHigh.toneOrPatchCtrl = ToneOrPatchCtrl.PatchCtrl;
-			ttkrHigh.toneParamNum = ToneParamNums.VCAEnvMode;
+			ttkrHigh.toneParamNum = (ToneParamNums)PatchParamNums.KeyRangeHigh;
 			ttkrHigh.valueChangeAction = vca;
 
 			ttMonoBend.toneOrPatchCtrl = ToneOrPatchCtrl.PatchCtrl;
-			ttMonoBend.toneParamNum = ToneParamNums.ChorusOn;
+			ttMonoBend.toneParamNum = (ToneParamNums)PatchParamNums.MonoBenderRange;
 			ttMonoBend.valueChangeAction = vca;
 
 			ttChordMem.toneOrPatchCtrl = ToneOrPatchCtrl.PatchCtrl;
-			ttChordMem.toneParamNum = ToneParamNums.DCOLFO;
+			ttChordMem.toneParamNum = (ToneParamNums)PatchParamNums.ChordMem;
 			ttChordMem.valueChangeAction = vca;
 
 			tlKeyAssignMode.toneOrPatchCtrl = ToneOrPatchCtrl.PatchCtrl;
-			tlKeyAssignMode.toneParamNum = ToneParamNums.DCOEnv;
+			tlKeyAssignMode.toneParamNum = (ToneParamNums)PatchParamNums.KeyAssignMode;
 			tlKeyAssignMode.valueChangeAction = vca;
 
 			chkMidiAfter.toneOrPatchCtrl = ToneOrPatchCtrl.PatchCtrl;
-			chkMidiAfter.toneParamNum = ToneParamNums.VCFHighPass;
+			chkMidiAfter.toneParamNum = (ToneParamNums)PatchParamNums.MidiFunc;
 			chkMidiAfter.valueChangeAction = vca;
 			
 			chkMidiBender.toneOrPatchCtrl = ToneOrPatchCtrl.PatchCtrl;
-			chkMidiBender.toneParamNum = ToneParamNums.VCFHighPass;
+			chkMidiBender.toneParamNum = (ToneParamNums)PatchParamNums.MidiFunc;
 			chkMidiBender.valueChangeAction = vca;
 			
 			chkMidiExcl.toneOrPatchCtrl = ToneOrPatchCtrl.PatchCtrl;
-			chkMidiExcl.toneParamNum = ToneParamNums.VCFHighPass;
+			chkMidiExcl.toneParamNum = (ToneParamNums)PatchParamNums.MidiFunc;
 			chkMidiExcl.valueChangeAction = vca;
 			
 			chkMidiHold.toneOrPatchCtrl = ToneOrPatchCtrl.PatchCtrl;
-			chkMidiHold.toneParamNum = ToneParamNums.VCFHighPass;
+			chkMidiHold.toneParamNum = (ToneParamNums)PatchParamNums.MidiFunc;
 			chkMidiHold.valueChangeAction = vca;
 			
 			chkMidiMod.toneOrPatchCtrl = ToneOrPatchCtrl.PatchCtrl;
-			chkMidiMod.toneParamNum = ToneParamNums.VCFHighPass;
+			chkMidiMod.toneParamNum = (ToneParamNums)PatchParamNums.MidiFunc;
 			chkMidiMod.valueChangeAction = vca;
 			
 			chkMidiVol.toneOrPatchCtrl = ToneOrPatchCtrl.PatchCtrl;
-			chkMidiVol.toneParamNum = ToneParamNums.VCFHighPass;
+			chkMidiVol.toneParamNum = (ToneParamNums)PatchParamNums.MidiFunc;
 			chkMidiVol.valueChangeAction = vca;
 			
 			chkMidiPorta.toneOrPatchCtrl = ToneOrPatchCtrl.PatchCtrl;
-			chkMidiPorta.toneParamNum = ToneParamNums.VCFHighPass;
+			chkMidiPorta.toneParamNum = (ToneParamNums)PatchParamNums.MidiFunc;
 			chkMidiPorta.valueChangeAction = vca;
 		}
 
@@ -535,16 +535,16 @@ namespace AlphaJuno
 
 		void FillPatch()
 		{
-            Patch.PatchData[1] = (byte)(ttkrLow.Value + 12);
-			Patch.PatchData[2] = (byte)(ttkrHigh.Value + 13);
-			Patch.PatchData[3] = (byte)ttPortaTime.Value;
-			Patch.PatchData[4] = ((chkPortaOn.Checked == true) ? (byte)1 : (byte)0);
-			Patch.PatchData[5] = (byte)ttModSense.Value;
-			Patch.PatchData[6] = ((ttKeyShift.Value >= 0) ? (byte)(ttKeyShift.Value) : (byte)(128 + (ttKeyShift.Value)));
-			Patch.PatchData[7] = (byte)ttVol.Value;
-			Patch.PatchData[8] = ((ttDetune.Value >= 0) ? (byte)(ttDetune.Value) : (byte)(128 + (ttDetune.Value)));
-			Patch.PatchData[10] = (byte)ttMonoBend.Value;
-			Patch.PatchData[11] = (byte)(ttChordMem.Value - 1);
+            Patch.PatchData[(int)PatchParamNums.KeyRangeLow] = (byte)(ttkrLow.Value + 12);
+			Patch.PatchData[(int)PatchParamNums.KeyRangeHigh] = (byte)(ttkrHigh.Value + 13);
+			Patch.PatchData[(int)PatchParamNums.PortamentoTime] = (byte)ttPortaTime.Value;
+			Patch.PatchData[(int)PatchParamNums.PortamentoOn] = ((chkPortaOn.Checked == true) ? (byte)1 : (byte)0);
+			Patch.PatchData[(int)PatchParamNums.ModSense] = (byte)ttModSense.Value;
+			Patch.PatchData[(int)PatchParamNums.KeyShift] = ((ttKeyShift.Value >= 0) ? (byte)(ttKeyShift.Value) : (byte)(128 + (ttKeyShift.Value)));
+			Patch.PatchData[(int)PatchParamNums.Volume] = (byte)ttVol.Value;
+			Patch.PatchData[(int)PatchParamNums.Detune] = ((ttDetune.Value >= 0) ? (byte)(ttDetune.Value) : (byte)(128 + (ttDetune.Value)));
+			Patch.PatchData[(int)PatchParamNums.MonoBenderRange] = (byte)ttMonoBend.Value;
+			Patch.PatchData[(int)PatchParamNums.ChordMem] = (byte)(ttChordMem.Value - 1);
 
 			byte bt = 0;
 			switch (tlKeyAssignMode.Value)
@@ -559,7 +559,7 @@ namespace AlphaJuno
 					bt = (byte)(96);
 					break;
 			}
-			Patch.PatchData[12] = bt;
+			Patch.PatchData[(int)PatchParamNums.KeyAssignMode] = bt;
 
 			bt = 0;
 			bt = (byte)(bt + ((chkMidiAfter.Checked==false) ? 64 : 0));
@@ -569,7 +569,7 @@ namespace AlphaJuno
 			bt = (byte)(bt + ((chkMidiMod.Checked==false) ? 4 : 0));
 			bt = (byte)(bt + ((chkMidiVol.Checked==false) ? 2 : 0));
 			bt = (byte)(bt + ((chkMidiPorta.Checked==false) ? 1 : 0));
-			Patch.PatchData[9] = bt;
+			Patch.PatchData[(int)PatchParamNums.MidiFunc] = bt;
 
 			/* Name */
 			Patch.PatchName = txtPatchName.Text;
@@ -578,24 +578,24 @@ namespace AlphaJuno
 
 		void DisplayPatch()
 		{
-			byte byt = Patch.PatchData[0];
+			byte byt = Patch.PatchData[(int)PatchParamNums.PatchNum];
 			cmbToneBank.SelectedIndex = (byt < 64) ? 0 : 1;
 			byt = (byte)(byt % 64);
 			cmbToneNum.SelectedIndex = byt;
-			ttkrLow.Value = Patch.PatchData[1] - 12;
-			ttkrHigh.Value = Patch.PatchData[2] - 13;
-			ttPortaTime.Value = Patch.PatchData[3];
-			chkPortaOn.Checked = ((Patch.PatchData[4] == 1) ? true : false);
-			ttModSense.Value = Patch.PatchData[5];
-			byt = Patch.PatchData[6];
+			ttkrLow.Value = Patch.PatchData[(int)PatchParamNums.KeyRangeLow] - 12;
+			ttkrHigh.Value = Patch.PatchData[(int)PatchParamNums.KeyRangeHigh] - 13;
+			ttPortaTime.Value = Patch.PatchData[(int)PatchParamNums.PortamentoTime];
+			chkPortaOn.Checked = ((Patch.PatchData[(int)PatchParamNums.PortamentoOn] == 1) ? true : false);
+			ttModSense.Value = Patch.PatchData[(int)PatchParamNums.ModSense];
+			byt = Patch.PatchData[(int)PatchParamNums.KeyShift];
 			ttKeyShift.Value = ((byt >= 116) ? byt - 128 : byt);
-			ttVol.Value = Patch.PatchData[7];
-			byt = Patch.PatchData[8];
+			ttVol.Value = Patch.PatchData[(int)PatchParamNums.Volume];
+			byt = Patch.PatchData[(int)PatchParamNums.Detune];
 			ttDetune.Value = ((byt >= 65) ? byt - 128 : byt);
-			ttMonoBend.Value = Patch.PatchData[10];
-			ttChordMem.Value = Patch.PatchData[11] + 1;
+			ttMonoBend.Value = Patch.PatchData[(int)PatchParamNums.MonoBenderRange];
+			ttChordMem.Value = Patch.PatchData[(int)PatchParamNums.ChordMem] + 1;
 
-			switch (Patch.PatchData[12])
+			switch (Patch.PatchData[(int)PatchParamNums.KeyAssignMode])
 			{
 				case 0:		// Poly
 					byt = 0;
@@ -611,7 +611,7 @@ namespace AlphaJuno
 			}
 			tlKeyAssignMode.Value = byt;
 
-			byt = Patch.PatchData[9];
+			byt = Patch.PatchData[(int)PatchParamNums.MidiFunc];
 			chkMidiAfter.Checked = (((byt & 64) == 64) ? false : true);
 			chkMidiBender.Checked = (((byt & 32) == 32) ? false : true);
 			chkMidiExcl.Checked = (((byt & 16) == 16) ? false : true);

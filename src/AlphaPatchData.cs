@@ -8,9 +8,9 @@ namespace AlphaJuno
 
         public AlphaPatchData()
         {
-            PatchData[7] = 127;
-            PatchData[1] = 12;
-            PatchData[2] = 109;
+            PatchData[(int)PatchParamNums.Volume] = 127;
+            PatchData[(int)PatchParamNums.KeyRangeLow] = 12;
+            PatchData[(int)PatchParamNums.KeyRangeHigh] = 109;
 
             PatchName = "blank";
             EncodePatchName();

@@ -43,31 +43,22 @@ namespace AlphaJuno
         DCOBend
     }
 
-    // Patch parameter numbers of the MKS-50; also the index into AlphaPatchData.PatchData.
-    // The names that only the patch bank packing uses share the slots of the others.
+    // Patch parameter numbers of the MKS-50; also the index into AlphaPatchData.PatchData
     public enum PatchParamNums
     {
         PatchNum = 0,
         KeyRangeLow = 1,
         KeyRangeHigh = 2,
+        PortamentoTime = 3,
+        PortamentoOn = 4,
         ModSense = 5,
         KeyShift = 6,
+        Volume = 7,
         Detune = 8,
         MidiFunc = 9,
+        MonoBenderRange = 10,
         ChordMem = 11,
-        KeyAssignMode = 12,
-
-        ChorusDepth = 1,
-        ChorusRate = 2,
-        PortamentoMode = 3,
-        ChorusOn = 4,
-        PortamentoTime = 6,
-        AssignTime = 7,
-        BenderRange = 8,
-        ModLfoRate = 9,
-        ModLfoEdge = 10,
-        ModLfoDelayTime = 11,
-        ChorusMode = 12
+        KeyAssignMode = 12
     }
 
     public enum ToneOrPatchCtrl

@@ -45,20 +45,20 @@ namespace AlphaJuno
                     UnpackedPatchData[i] = (byte)(PackedPatchData[i * 2] + PackedPatchData[i * 2 + 1] * 16);
 
                 Patch.PatchData[(int)PatchParamNums.PatchNum] = UnpackedPatchData[0];
-                Patch.PatchData[(int)PatchParamNums.ChorusDepth] = UnpackedPatchData[1];
-                Patch.PatchData[(int)PatchParamNums.ChorusRate] = UnpackedPatchData[2];
-                Patch.PatchData[(int)PatchParamNums.PortamentoMode] = UnpackedPatchData[3];
+                Patch.PatchData[(int)PatchParamNums.KeyRangeLow] = UnpackedPatchData[1];
+                Patch.PatchData[(int)PatchParamNums.KeyRangeHigh] = UnpackedPatchData[2];
+                Patch.PatchData[(int)PatchParamNums.PortamentoTime] = UnpackedPatchData[3];
 
                 Patch.PatchData[(int)PatchParamNums.ModSense] = UnpackedPatchData[4];
-                Patch.PatchData[(int)PatchParamNums.PortamentoTime] = UnpackedPatchData[5];
-                Patch.PatchData[(int)PatchParamNums.AssignTime] = UnpackedPatchData[6];
-                Patch.PatchData[(int)PatchParamNums.BenderRange] = UnpackedPatchData[7];
+                Patch.PatchData[(int)PatchParamNums.KeyShift] = UnpackedPatchData[5];
+                Patch.PatchData[(int)PatchParamNums.Volume] = UnpackedPatchData[6];
+                Patch.PatchData[(int)PatchParamNums.Detune] = UnpackedPatchData[7];
 
-                Patch.PatchData[(int)PatchParamNums.ModLfoEdge] = (byte)((UnpackedPatchData[8] & 0xf0 )>> 4);
-                Patch.PatchData[(int)PatchParamNums.ModLfoDelayTime] = (byte)(UnpackedPatchData[8] & 0x0f);
-                Patch.PatchData[(int)PatchParamNums.ModLfoRate] = UnpackedPatchData[9];
-                Patch.PatchData[(int)PatchParamNums.ChorusMode] = (byte)(UnpackedPatchData[10] & 0x60);
-                Patch.PatchData[(int)PatchParamNums.ChorusOn] = (byte)((UnpackedPatchData[10] & 0x10)>>4);
+                Patch.PatchData[(int)PatchParamNums.MonoBenderRange] = (byte)((UnpackedPatchData[8] & 0xf0 )>> 4);
+                Patch.PatchData[(int)PatchParamNums.ChordMem] = (byte)(UnpackedPatchData[8] & 0x0f);
+                Patch.PatchData[(int)PatchParamNums.MidiFunc] = UnpackedPatchData[9];
+                Patch.PatchData[(int)PatchParamNums.KeyAssignMode] = (byte)(UnpackedPatchData[10] & 0x60);
+                Patch.PatchData[(int)PatchParamNums.PortamentoOn] = (byte)((UnpackedPatchData[10] & 0x10)>>4);
 
                 for (i = 0; i < 10; i++)
                     Patch.bytePatchName[i] = (byte)(UnpackedPatchData[i + 11] & 0x3f);
@@ -72,18 +72,18 @@ namespace AlphaJuno
             byte[] UnpackedPatchData = new byte[32];
 
             UnpackedPatchData[0] = Patch.PatchData[(int)PatchParamNums.PatchNum];
-            UnpackedPatchData[1] = Patch.PatchData[(int)PatchParamNums.ChorusDepth];
-            UnpackedPatchData[2] = Patch.PatchData[(int)PatchParamNums.ChorusRate];
-            UnpackedPatchData[3] = Patch.PatchData[(int)PatchParamNums.PortamentoMode];
+            UnpackedPatchData[1] = Patch.PatchData[(int)PatchParamNums.KeyRangeLow];
+            UnpackedPatchData[2] = Patch.PatchData[(int)PatchParamNums.KeyRangeHigh];
+            UnpackedPatchData[3] = Patch.PatchData[(int)PatchParamNums.PortamentoTime];
 
             UnpackedPatchData[4] = Patch.PatchData[(int)PatchParamNums.ModSense];
-            UnpackedPatchData[5] = Patch.PatchData[(int)PatchParamNums.PortamentoTime];
-            UnpackedPatchData[6] = Patch.PatchData[(int)PatchParamNums.AssignTime];
-            UnpackedPatchData[7] = Patch.PatchData[(int)PatchParamNums.BenderRange];
+            UnpackedPatchData[5] = Patch.PatchData[(int)PatchParamNums.KeyShift];
+            UnpackedPatchData[6] = Patch.PatchData[(int)PatchParamNums.Volume];
+            UnpackedPatchData[7] = Patch.PatchData[(int)PatchParamNums.Detune];
 
-            UnpackedPatchData[8] = (byte)((Patch.PatchData[(int)PatchParamNums.ModLfoEdge] << 4) + Patch.PatchData[(int)PatchParamNums.ModLfoDelayTime]);
-            UnpackedPatchData[9] = (byte)(Patch.PatchData[(int)PatchParamNums.ModLfoRate]);
-            UnpackedPatchData[10] = (byte)((Patch.PatchData[(int)PatchParamNums.ChorusMode] & 0x60) + ((Patch.PatchData[(int)PatchParamNums.ChorusOn] & 0x1) << 4));
+            UnpackedPatchData[8] = (byte)((Patch.PatchData[(int)PatchParamNums.MonoBenderRange] << 4) + Patch.PatchData[(int)PatchParamNums.ChordMem]);
+            UnpackedPatchData[9] = Patch.PatchData[(int)PatchParamNums.MidiFunc];
+            UnpackedPatchData[10] = (byte)((Patch.PatchData[(int)PatchParamNums.KeyAssignMode] & 0x60) + ((Patch.PatchData[(int)PatchParamNums.PortamentoOn] & 0x1) << 4));
 
             Patch.EncodePatchName();
             for (int i = 0; i < 10; i++)
