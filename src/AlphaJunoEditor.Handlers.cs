@@ -779,7 +779,7 @@ namespace AlphaJuno
 
 		private void bankListBox_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			int bank, idx;
+			int bank;
 			BankListBox blb = (BankListBox)sender;
 
 			if(blb == bankListTone1)

@@ -436,7 +436,7 @@ namespace AlphaJuno
 			tlDCOEnvMode.Value = Tone.ToneData[(int)ToneParamNums.DCOEnvMode];
 			ttDCOEnv.Value = Tone.ToneData[(int)ToneParamNums.DCOEnv];
 			ttDCOLFO.Value = Tone.ToneData[(int)ToneParamNums.DCOLFO];
-			ttDCOAfter.Value = (int)Math.Floor((decimal)(Tone.ToneData[(int)ToneParamNums.DCOAfter] / 8));
+			ttDCOAfter.Value = Tone.ToneData[(int)ToneParamNums.DCOAfter] / 8;
 			ttBend.Value = Tone.ToneData[(int)ToneParamNums.DCOBend];
 
 			// VCF
@@ -445,14 +445,14 @@ namespace AlphaJuno
 			ttReso.Value = Tone.ToneData[(int)ToneParamNums.VCFResonance];
 			tlVCFEnvMode.Value = Tone.ToneData[(int)ToneParamNums.VCFEnvMode];
 			ttVCFEnv.Value = Tone.ToneData[(int)ToneParamNums.VCFEnv];
-			ttVCFKey.Value = (int)Math.Floor((decimal)(Tone.ToneData[(int)ToneParamNums.VCFKey] / 8));
+			ttVCFKey.Value = Tone.ToneData[(int)ToneParamNums.VCFKey] / 8;
 			ttVCFLFO.Value = Tone.ToneData[(int)ToneParamNums.VCFLFO];
-			ttVCFAfter.Value = (int)Math.Floor((decimal)(Tone.ToneData[(int)ToneParamNums.VCFAfter] / 8));
+			ttVCFAfter.Value = Tone.ToneData[(int)ToneParamNums.VCFAfter] / 8;
 
 			// VCA
 			ttVCALevel.Value = Tone.ToneData[(int)ToneParamNums.VCALevel];
 			tlVCAEnvMode.Value = Tone.ToneData[(int)ToneParamNums.VCAEnvMode];
-			ttVCAAfter.Value = (int)Math.Floor((decimal)(Tone.ToneData[(int)ToneParamNums.VCAAfter] / 8));
+			ttVCAAfter.Value = Tone.ToneData[(int)ToneParamNums.VCAAfter] / 8;
 
 			// Chorus
 			chkChoOn.Checked = ((Tone.ToneData[(int)ToneParamNums.ChorusOn] == 1) ? true : false);
@@ -472,7 +472,7 @@ namespace AlphaJuno
 			Env.envPanel.T4 = Tone.ToneData[(int)ToneParamNums.EnvT4];
 			Env.InitEnvDisplay();
 
-			ttEnvKey.Value = (int)Math.Floor((decimal)(Tone.ToneData[(int)ToneParamNums.EnvKey] / 8));
+			ttEnvKey.Value = Tone.ToneData[(int)ToneParamNums.EnvKey] / 8;
 
 			/* Name */
 			txtToneName.Text = Tone.ToneName;
@@ -550,13 +550,13 @@ namespace AlphaJuno
 			switch (tlKeyAssignMode.Value)
 			{
 				case 0: // Poly
-					bt = (byte)(0);
+					bt = 0;
 					break;
 				case 1: // ChMem
-					bt = (byte)(64);
+					bt = 64;
 					break;
 				case 2: // Mono
-					bt = (byte)(96);
+					bt = 96;
 					break;
 			}
 			Patch.PatchData[(int)PatchParamNums.KeyAssignMode] = bt;
