@@ -132,7 +132,7 @@ namespace AlphaJuno
 
                     if (e.Effect == DragDropEffects.Move)
                     {
-                        NewToneData = (PackedToneData)ToneData.Clone();
+                        NewToneData = ToneData.Clone();
                         DestBankData[idxToDrop] = NewToneData;
                     }
                     else if (e.Effect == DragDropEffects.Link)
@@ -143,7 +143,7 @@ namespace AlphaJuno
                     }
                     else
                     {
-                        NewToneData = (PackedToneData)ToneData.Clone();
+                        NewToneData = ToneData.Clone();
                         DestBankData.Insert(idxToDrop, NewToneData);
                         DestBankData.RemoveAt(DestBankData.Count - 1);
                     }
@@ -154,27 +154,27 @@ namespace AlphaJuno
                 }
                 else if (d.Item.GetType() == typeof(PatchBankItem))
                 {
-                    PatchBankItem ToneData = (PatchBankItem)d.Item;
+                    PatchBankItem PatchData = (PatchBankItem)d.Item;
                     AlphaPatchBank OriBankData = (AlphaPatchBank)d.Bank;
                     AlphaPatchBank DestBankData = (AlphaPatchBank)this.DataSource;
 
-                    PatchBankItem NewToneData;
+                    PatchBankItem NewPatchData;
 
                     if (e.Effect == DragDropEffects.Move)
                     {
-                        NewToneData = ToneData.Clone();
-                        DestBankData[idxToDrop] = NewToneData;
+                        NewPatchData = PatchData.Clone();
+                        DestBankData[idxToDrop] = NewPatchData;
                     }
                     else if (e.Effect == DragDropEffects.Link)
                     {
                         PatchBankItem tmpDtst = DestBankData[idxToDrop];
-                        DestBankData[idxToDrop] = ToneData;
+                        DestBankData[idxToDrop] = PatchData;
                         OriBankData[d.Idx] = tmpDtst;
                     }
                     else
                     {
-                        NewToneData = ToneData.Clone();
-                        DestBankData.Insert(idxToDrop, NewToneData);
+                        NewPatchData = PatchData.Clone();
+                        DestBankData.Insert(idxToDrop, NewPatchData);
                         DestBankData.RemoveAt(DestBankData.Count - 1);
                     }
                     DestBankData.ResetBindings();       // Mono's ListBox shows a replaced item only after a reset
@@ -309,8 +309,8 @@ namespace AlphaJuno
                 {
                     var bank = (AlphaPatchBank)DataSource;
                     bank.RemoveAt(SelectedIndex);
-                    var newTone = new PatchBankItem(63);
-                    bank.Add(newTone);
+                    var newPatch = new PatchBankItem(63);
+                    bank.Add(newPatch);
                 }
             }
         }
