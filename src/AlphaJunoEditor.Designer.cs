@@ -14,8 +14,8 @@ namespace AlphaJuno
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle21 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle22 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle23 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle param = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle cCDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle paramCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle ccCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AlphaJunoEditor));
             this.lblDCO = new System.Windows.Forms.Label();
             this.panelDCO = new System.Windows.Forms.Panel();
@@ -2868,9 +2868,9 @@ namespace AlphaJuno
             // Param
             // 
             this.Param.DataPropertyName = "ParamNum";
-            param.BackColor = System.Drawing.Color.Bisque;
-            param.ForeColor = System.Drawing.Color.Black;
-            this.Param.DefaultCellStyle = param;
+            paramCellStyle.BackColor = System.Drawing.Color.Bisque;
+            paramCellStyle.ForeColor = System.Drawing.Color.Black;
+            this.Param.DefaultCellStyle = paramCellStyle;
             this.Param.HeaderText = "Parameter";
             this.Param.MaxDropDownItems = 12;
             this.Param.Name = "Param";
@@ -2881,8 +2881,8 @@ namespace AlphaJuno
             // ccDataGridViewTextBoxColumn
             // 
             this.ccDataGridViewTextBoxColumn.DataPropertyName = "cc";
-            cCDataGridViewTextBoxColumn.ForeColor = System.Drawing.Color.Black;
-            this.ccDataGridViewTextBoxColumn.DefaultCellStyle = cCDataGridViewTextBoxColumn;
+            ccCellStyle.ForeColor = System.Drawing.Color.Black;
+            this.ccDataGridViewTextBoxColumn.DefaultCellStyle = ccCellStyle;
             this.ccDataGridViewTextBoxColumn.HeaderText = "CC";
             this.ccDataGridViewTextBoxColumn.Name = "ccDataGridViewTextBoxColumn";
             this.ccDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
