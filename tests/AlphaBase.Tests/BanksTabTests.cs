@@ -6,7 +6,7 @@ using Xunit;
 
 namespace AlphaJuno.Tests
 {
-    // Jobs of the Banks tab
+    // The Banks tab
     public class BanksTabTests
     {
         static AlphaToneBank LoadBank(AlphaJunoEditor ed, int num, string prefix)

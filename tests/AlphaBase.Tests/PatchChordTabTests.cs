@@ -5,7 +5,7 @@ using Xunit;
 
 namespace AlphaJuno.Tests
 {
-    // Jobs of the Patch and Chord tabs (MKS-50)
+    // The Patch and Chord tabs (MKS-50)
     public class PatchChordTabTests
     {
         [Fact]

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace AlphaJuno.Tests
 {
-    // Jobs of the Settings tab: devices, unit type, tones and CCs from the unit and the keyboard, saved settings
+    // The Settings tab: devices, unit type, tones and CCs from the unit and the keyboard, saved settings
     public class SettingsTabTests
     {
         [Fact]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace AlphaJuno.Tests
 {
-    // Jobs of the Tone tab, through the form the program builds and the MIDI stand-in
+    // The Tone tab, through the form the program builds and the MIDI stand-in
     public class ToneTabTests
     {
         [Fact]
