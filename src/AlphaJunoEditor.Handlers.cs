@@ -320,15 +320,15 @@ namespace AlphaJuno
 			}
 			else
 			{
-				int loc = SelToneBLB.SelectedIndices[0];
 				int cnt = SelToneBLB.SelectedIndices.Count;
 
 				// make sure they selected a multiple of 4
-				if( cnt % 4 != 0 )
+				if( cnt == 0 || cnt % 4 != 0 )
 				{
 					DialogMessageBox.Show("You must select a range of Tones in multiples of 4");
 					return;
 				}
+				int loc = SelToneBLB.SelectedIndices[0];
 			
 				len = ToneBank[SelToneBankNum].WriteToneBankToBuf( buf, loc, cnt );
 			}
@@ -570,15 +570,15 @@ namespace AlphaJuno
 			}
 			else
 			{
-				int loc = SelPatchBLB.SelectedIndices[0];
 				int cnt = SelPatchBLB.SelectedIndices.Count;
 			
 				// make sure they selected a multiple of 4
-				if( cnt % 4 != 0 )
+				if( cnt == 0 || cnt % 4 != 0 )
 				{
 					DialogMessageBox.Show("You must select a range of Patches in multiples of 4");
 					return;
 				}
+				int loc = SelPatchBLB.SelectedIndices[0];
 			
 				len = PatchBank[SelPatchBankNum].WritePatchBankToBuf( buf, loc, cnt );
 			}

@@ -43,6 +43,11 @@ namespace AlphaJuno.Tests
                     list.SetSelected(7, false);
                     Assert.Equal(new[] { "You must select a range of Tones in multiples of 4" }, Ui.Messages(() => Ui.Call(ed, "btnSendToneBank_Click", null, EventArgs.Empty)));
                     Assert.Empty(Ui.TakeOut());
+
+                    list.ClearSelected();
+                    list.SetSelected(0, false);         // Mono keeps the first tone selected after a clear; a ctrl-click takes it away
+                    Assert.Equal(new[] { "You must select a range of Tones in multiples of 4" }, Ui.Messages(() => Ui.Call(ed, "btnSendToneBank_Click", null, EventArgs.Empty)));
+                    Assert.Empty(Ui.TakeOut());
                 }
             });
         }

@@ -66,6 +66,12 @@ namespace AlphaJuno.Tests
                     byte[] sent = Ui.TakeOut();
                     Assert.Equal(Sysex.PatchSize, sent.Length);
                     Assert.Equal(FormatTests.UnitPatchData.Concat(new byte[] { 18, 30, 28, 40, 39, 29, 62, 54, 62, 62 }), sent.Skip(7).Take(23));
+
+                    Ui.Get<RadioButton>(ed, "radSelPatches").Checked = true;
+                    list.ClearSelected();
+                    list.SetSelected(0, false);         // Mono keeps the first patch selected after a clear; a ctrl-click takes it away
+                    Assert.Equal(new[] { "You must select a range of Patches in multiples of 4" }, Ui.Messages(() => Ui.Call(ed, "btnSendPatchBank_Click", null, EventArgs.Empty)));
+                    Assert.Empty(Ui.TakeOut());
                 }
             });
         }
