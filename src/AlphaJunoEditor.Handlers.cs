@@ -1032,7 +1032,9 @@ namespace AlphaJuno
 		private void ToneReceived(byte[] buf)
 		{
 			Tone.LoadToneFromBuf(buf, 0);
+			SysexEnabled = false;
 			DisplayTone();
+			SysexEnabled = true;
 		}
 
 		// callback into main class when Sysex tone message received

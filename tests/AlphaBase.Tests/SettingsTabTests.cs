@@ -58,6 +58,7 @@ namespace AlphaJuno.Tests
                     Ui.PumpUntil(() => name.Text.Trim() == "FromUnit");
                     Assert.Equal("FromUnit", name.Text.Trim());
                     Assert.Equal(77, Ui.Get<CtrlTrackAndText>(ed, "ttReso").Value);
+                    Assert.Empty(Ui.TakeOut());         // nothing is echoed back to the unit
                     Ui.Get<CheckBox>(ed, "chkReceiveTone").Checked = false;
                 }
             });
