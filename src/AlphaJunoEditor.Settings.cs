@@ -340,10 +340,10 @@ namespace AlphaJuno
                 int i;
                 ToneParamNums num;
                 int cc;
+                List<CCControlsStruct> controls = new List<CCControlsStruct>();   // taken only once the whole file is read
 
                 using (reader)
                 {
-                    Sysex.CCControls.Clear();                                  // Start fresh
                     while ((s = reader.ReadLine()) != null)
                     {
                         i = s.IndexOf(':');
@@ -351,10 +351,13 @@ namespace AlphaJuno
                         {
                             num = (ToneParamNums)Byte.Parse(s.Substring(0, i));
                             cc = Byte.Parse(s.Substring(i + 1));
-                            Sysex.CCControls.Add(new CCControlsStruct(RequestControlProc(num), cc));
+                            controls.Add(new CCControlsStruct(RequestControlProc(num), cc));
                         }
                     }
                     reader.Close();
+                    Sysex.CCControls.Clear();                                  // Start fresh
+                    foreach (CCControlsStruct control in controls)
+                        Sysex.CCControls.Add(control);
                     return true;
                 }
             }

@@ -133,8 +133,9 @@ namespace AlphaJuno.Tests
                     Ui.PumpUntil(() => env.envPanel.L1 == 127);
                     Assert.Equal(Ui.Ipr(0x20, 27, 127), Ui.TakeOut());
 
-                    File.WriteAllText(map, "L1:20\r\n");
+                    File.WriteAllText(map, "8:30\r\nL1:20\r\n");
                     Assert.False((bool)Ui.Call(ed, "LoadCCConfig", map));
+                    Assert.Equal(new[] { 20 }, Sysex.CCControls.Select(c => c.CC));     // a map refused leaves the assignments as they were
 
                     Ui.Answer(() => ed.ShowCCDialog(freq, new System.Drawing.Point(100, 100)), (DialogCCAssign dlg) =>
                     {
