@@ -794,6 +794,7 @@ namespace AlphaJuno
 				DialogMessageBox.Show("Unexpected error while sending tone parameter. midiOutPrepareHeader() rc = " + rc.ToString() +
 					". You won't be able to send anything to the selected device. Try selecting a different device and then selecting this one again. " +
 					"If that doesn't work, you'll probably need to restart the program.");
+				Marshal.FreeHGlobal(tempPtr);
 				return -1;
 			}
 
@@ -804,6 +805,7 @@ namespace AlphaJuno
 				DialogMessageBox.Show("Unexpected error while sending tone parameter. midiOutLongMsg() rc = " + rc.ToString() +
 					". You probably won't be able to send anything to the selected device. Try selecting a different device and then selecting this one again. " +
 					"If that doesn't work, you'll probably need to restart the program.");
+				Marshal.FreeHGlobal(tempPtr);
 				return -1;
 			}
 			// Busy wait: Wait until the header is returned before quitting this function
@@ -811,6 +813,7 @@ namespace AlphaJuno
 			while (!DoneSend)
 				System.Threading.Thread.Sleep(10);
 			rc = midiOutUnprepareHeader(OutHandle, ref OutHdr, MidiHdrSize);
+			Marshal.FreeHGlobal(tempPtr);
 			if (rc != MMSYSERR_NOERROR)
 			{
 				DialogMessageBox.Show("Unexpected error while sending tone parameter. midiOutUnprepareHeader() rc = " + rc.ToString() +
@@ -856,6 +859,7 @@ namespace AlphaJuno
 				DialogMessageBox.Show("Unexpected error while sending tone. midiOutPrepareHeader() rc = " + rc.ToString() +
 					". You won't be able to send anything to the selected device. Try selecting a different device and then selecting this one again. " +
 					"If that doesn't work, you'll probably need to restart the program.");
+				Marshal.FreeHGlobal(tempPtr);
 				return -1;
 			}
 
@@ -866,6 +870,7 @@ namespace AlphaJuno
 				DialogMessageBox.Show("Unexpected error while sending tone. midiOutLongMsg() rc = " + rc.ToString() +
 					". You probably won't be able to send anything to the selected device. Try selecting a different device and then selecting this one again. " +
 					"If that doesn't work, you'll probably need to restart the program.");
+				Marshal.FreeHGlobal(tempPtr);
 				return -1;
 			}
 			// Busy wait: Wait until the header is returned before quitting this function
@@ -873,6 +878,7 @@ namespace AlphaJuno
 			while (!DoneSend)
 				System.Threading.Thread.Sleep(10);
 			rc = midiOutUnprepareHeader(OutHandle, ref SysexHdr, MidiHdrSize);
+			Marshal.FreeHGlobal(tempPtr);
 			if (rc != MMSYSERR_NOERROR)
 			{
 				DialogMessageBox.Show("Unexpected error while sending tone. midiOutUnprepareHeader() rc = " + rc.ToString() +
@@ -901,6 +907,7 @@ namespace AlphaJuno
 				DialogMessageBox.Show("Unexpected error while sending bank. midiOutPrepareHeader() rc = " + rc.ToString() +
 					". You won't be able to send anything to the selected device. Try selecting a different device and then selecting this one again. " +
 					"If that doesn't work, you'll probably need to restart the program.");
+				Marshal.FreeHGlobal(tempPtr);
 				return -1;
 			}
 
@@ -911,6 +918,7 @@ namespace AlphaJuno
 				DialogMessageBox.Show("Unexpected error while sending bank. midiOutLongMsg() rc = " + rc.ToString() +
 					". You probably won't be able to send anything to the selected device. Try selecting a different device and then selecting this one again. " +
 					"If that doesn't work, you'll probably need to restart the program.");
+				Marshal.FreeHGlobal(tempPtr);
 				return -1;
 			}
 			// Busy wait: Wait until the header is returned before quitting this function
@@ -918,6 +926,7 @@ namespace AlphaJuno
 			while (!DoneSend)
 				System.Threading.Thread.Sleep(10);
 			rc = midiOutUnprepareHeader(OutHandle, ref OutHdr, MidiHdrSize);
+			Marshal.FreeHGlobal(tempPtr);
 			if (rc != MMSYSERR_NOERROR)
 			{
 				DialogMessageBox.Show("Unexpected error while sending bank. midiOutUnprepareHeader() rc = " + rc.ToString() +
@@ -955,6 +964,7 @@ namespace AlphaJuno
 				DialogMessageBox.Show("Unexpected error while sending patch parameter. midiOutPrepareHeader() rc = " + rc.ToString() +
 					". You won't be able to send anything to the selected device. Try selecting a different device and then selecting this one again. " +
 					"If that doesn't work, you'll probably need to restart the program.");
+				Marshal.FreeHGlobal(tempPtr);
 				return -1;
 			}
 
@@ -965,6 +975,7 @@ namespace AlphaJuno
 				DialogMessageBox.Show("Unexpected error while sending patch parameter. midiOutLongMsg() rc = " + rc.ToString() +
 					". You probably won't be able to send anything to the selected device. Try selecting a different device and then selecting this one again. " +
 					"If that doesn't work, you'll probably need to restart the program.");
+				Marshal.FreeHGlobal(tempPtr);
 				return -1;
 			}
 			// Busy wait: Wait until the header is returned before quitting this function
@@ -972,6 +983,7 @@ namespace AlphaJuno
 			while (!DoneSend)
 				System.Threading.Thread.Sleep(10);
 			rc = midiOutUnprepareHeader(OutHandle, ref OutHdr, MidiHdrSize);
+			Marshal.FreeHGlobal(tempPtr);
 			if (rc != MMSYSERR_NOERROR)
 			{
 				DialogMessageBox.Show("Unexpected error while sending patch parameter. midiOutUnprepareHeader() rc = " + rc.ToString() +
@@ -1017,6 +1029,7 @@ namespace AlphaJuno
 				DialogMessageBox.Show("Unexpected error while sending patch. midiOutPrepareHeader() rc = " + rc.ToString() +
 					". You won't be able to send anything to the selected device. Try selecting a different device and then selecting this one again. " +
 					"If that doesn't work, you'll probably need to restart the program.");
+				Marshal.FreeHGlobal(tempPtr);
 				return -1;
 			}
 
@@ -1027,6 +1040,7 @@ namespace AlphaJuno
 				DialogMessageBox.Show("Unexpected error while sending patch. midiOutLongMsg() rc = " + rc.ToString() +
 					". You probably won't be able to send anything to the selected device. Try selecting a different device and then selecting this one again. " +
 					"If that doesn't work, you'll probably need to restart the program.");
+				Marshal.FreeHGlobal(tempPtr);
 				return -1;
 			}
 			// Busy wait: Wait until the header is returned before quitting this function
@@ -1034,6 +1048,7 @@ namespace AlphaJuno
 			while (!DoneSend)
 				System.Threading.Thread.Sleep(10);
 			rc = midiOutUnprepareHeader(OutHandle, ref SysexHdr, MidiHdrSize);
+			Marshal.FreeHGlobal(tempPtr);
 			if (rc != MMSYSERR_NOERROR)
 			{
 				DialogMessageBox.Show("Unexpected error while sending patch. midiOutUnprepareHeader() rc = " + rc.ToString() +
@@ -1063,6 +1078,7 @@ namespace AlphaJuno
 				DialogMessageBox.Show("Unexpected error while sending chord memory bank. midiOutPrepareHeader() rc = " + rc.ToString() +
 					". You won't be able to send anything to the selected device. Try selecting a different device and then selecting this one again. " +
 					"If that doesn't work, you'll probably need to restart the program.");
+				Marshal.FreeHGlobal(tempPtr);
 				return -1;
 			}
 
@@ -1073,6 +1089,7 @@ namespace AlphaJuno
 				DialogMessageBox.Show("Unexpected error while sending chord memory bank. midiOutLongMsg() rc = " + rc.ToString() +
 					". You probably won't be able to send anything to the selected device. Try selecting a different device and then selecting this one again. " +
 					"If that doesn't work, you'll probably need to restart the program.");
+				Marshal.FreeHGlobal(tempPtr);
 				return -1;
 			}
 			// Busy wait: Wait until the header is returned before quitting this function
@@ -1080,6 +1097,7 @@ namespace AlphaJuno
 			while (!DoneSend)
 				System.Threading.Thread.Sleep(10);
 			rc = midiOutUnprepareHeader(OutHandle, ref OutHdr, MidiHdrSize);
+			Marshal.FreeHGlobal(tempPtr);
 			if (rc != MMSYSERR_NOERROR)
 			{
 				DialogMessageBox.Show("Unexpected error while sending chord memory bank. midiOutUnprepareHeader() rc = " + rc.ToString() +

@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -28,6 +30,12 @@ namespace AlphaJuno.Tests
                     BankListBox list = Ui.Get<BankListBox>(ed, "bankListTone1");
                     Assert.Single(Ui.Messages(() => Ui.Call(ed, "btnSendToneBank_Click", null, EventArgs.Empty)));
                     Assert.Equal(FormatTests.ToneBankBytes("Bank"), Ui.TakeOut());
+                    byte[] bank = FormatTests.ToneBankBytes("Bank");
+                    long rss = Process.GetCurrentProcess().WorkingSet64;
+                    for (int i = 0; i < 10000; i++)
+                        Sysex.SendWholeToneBankNoHandshake(bank, bank.Length);
+                    Assert.True(Process.GetCurrentProcess().WorkingSet64 - rss < (20 << 20));     // each send frees its native copy (10000 copies: 42 MB)
+                    File.Delete(Ui.OutFile);
 
                     Ui.Get<RadioButton>(ed, "radSel").Checked = true;
                     EventHandler trim = (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), list, "bankListBox_SelectedIndexChanged");
