@@ -465,6 +465,7 @@ namespace AlphaJuno
 					Marshal.FreeHGlobal(PtrAlphaInHdr[i]);
 				}
 				BufAlloc = 0;
+				DoneClose = false;
 				rc = midiInClose(AlphaInHandle);
 				if (rc != MMSYSERR_NOERROR)
 				{
