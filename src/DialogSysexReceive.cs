@@ -8,7 +8,7 @@ namespace AlphaJuno
     {
         private StrongBox<int> oRecvBytes;
         private int TargetBytes;
-        private static System.Windows.Forms.Timer myTimer;
+        private System.Windows.Forms.Timer myTimer;
 
         public DialogSysexReceive(StrongBox<int> recvbytes, int targetbytes, String msg)
         {
@@ -36,6 +36,7 @@ namespace AlphaJuno
         private void SysexReceiveDialog_FormClosing(object sender, FormClosingEventArgs e)
         {
             myTimer.Stop();
+            myTimer.Dispose();
         }
 
     }
