@@ -8,6 +8,13 @@ namespace AlphaJuno
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                curInsert.Dispose();
+                curReplace.Dispose();
+                curSwap.Dispose();
+                curScroll.Dispose();
+            }
             base.Dispose(disposing);
         }
 
