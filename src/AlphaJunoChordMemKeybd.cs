@@ -14,6 +14,7 @@ namespace AlphaJuno
         Brush BrushBlack;
         Brush BrushSel;
         Brush BrushC4;
+        Font FontCnt;
         Rectangle[] Whitekeys;
         Rectangle[] Blackkeys;
         int[] BlackSel, WhiteSel;
@@ -67,6 +68,7 @@ namespace AlphaJuno
             BrushC4 = new SolidBrush(Color.LightGray);
 
             BrushSel = new SolidBrush(Color.FromArgb(192, 0, 0));
+            FontCnt = new Font(FontFamily.GenericMonospace, 8);
         }
 
         public event EventHandler ChordChanged;
@@ -192,7 +194,7 @@ namespace AlphaJuno
                     r = Whitekeys[i];
                     r.Y += 80;
                     r.Height -= 80;
-                    e.Graphics.DrawString(cnt.ToString(), new Font(FontFamily.GenericMonospace, 8), BrushBlack, r);
+                    e.Graphics.DrawString(cnt.ToString(), FontCnt, BrushBlack, r);
                 }
                 else
                 {
@@ -213,7 +215,7 @@ namespace AlphaJuno
                     r = Blackkeys[i];
                     r.Y += 40;
                     r.Height -= 40;
-                    e.Graphics.DrawString(cnt.ToString(), new Font(FontFamily.GenericMonospace, 8), BrushBlack, r);
+                    e.Graphics.DrawString(cnt.ToString(), FontCnt, BrushBlack, r);
                 }
                 else
                     e.Graphics.FillRectangle(BrushBlack, Blackkeys[i]);
